@@ -26,6 +26,16 @@ namespace DRASAFEN.Dialogs.Options
         }
     }
 
+    [Serializable, StructLayout( LayoutKind.Sequential)]
+    public struct WINDOWPLACEMENT {
+        public int length;
+        public int flags;
+        public int showCmd;
+        public POINT minPosition;
+        public POINT maxPosition;
+        public RECT normalPosition;
+    }
+
 
     /// <summary>
     /// Base for the dialogs, holding the parent window handle, the language manager and the options
