@@ -938,7 +938,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             {
                 // The first reply parameter holds the serial port list that is passed to
                 // GroupsForm.
-                string serialPorts = ((XmlInfo)args.Operation.Message.Params)[0].Get("value");
+                string serialPorts = args.Operation.Message.Params[0].Get("value");
                 
                 string strGroup = "";
                 // The groups panel is read through its field, so it is not created here, and with
