@@ -55,7 +55,8 @@ namespace DRASAFENHost
     private static void _ReadCommands()
     {
       string line;
-      while ((line = Console.ReadLine()) != null)
+      // "quit", or the end of the input, stops the host.
+      while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
       {
         string[] words = line.Trim().Split(' ');
         switch (words[0])
@@ -83,9 +84,6 @@ namespace DRASAFENHost
           case "detach":
             _SendToDialogs(words[0]);
             break;
-          case "quit":
-            _ui.BeginInvoke(new Action(Application.ExitThread));
-            return;
           case "":
             break;
           default:
@@ -93,6 +91,7 @@ namespace DRASAFENHost
             break;
         }
       }
+      _ui.BeginInvoke(new Action(Application.ExitThread));
     }
 
     private static void _OnUI(Action action, string done)
