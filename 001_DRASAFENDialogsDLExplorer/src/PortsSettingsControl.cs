@@ -182,8 +182,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
                                            stopBits,
                                            handshake,
                                            echo,
-                                           @break,
-                                           type.ToUpper() == "XPORT-AR" ? true : false);
+                                           // The grid has nine columns: a tenth value (the type) makes Mono throw.
+                                           @break);
                         continue;
                     }
                 }
