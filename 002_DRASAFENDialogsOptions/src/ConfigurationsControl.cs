@@ -69,6 +69,8 @@ namespace DRASAFEN.Dialogs.Options
 
         public void SetTarget(string targetItem)
         {
+            // Mono's grid selects its first row when its window is created, so it is created first.
+            IntPtr handle = _dgvConfigurations.Handle;
             foreach (DataGridViewRow row in _dgvConfigurations.Rows)
             {
                 if (Convert.ToString(row.Cells[0].Value) == targetItem)
@@ -82,6 +84,8 @@ namespace DRASAFEN.Dialogs.Options
 
         public void AddConfig()
         {
+            // Mono's grid selects its first row when its window is created, so it is created first.
+            IntPtr handle = _dgvConfigurations.Handle;
             this._btnAddConfig_Click(this, null);
 
             _dgvConfigurations.CurrentCell = _dgvConfigurations.Rows[0].Cells[0];
@@ -454,9 +458,11 @@ namespace DRASAFEN.Dialogs.Options
 
         private void _dgvConfigurations_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
+            // A rejected name cancels the event: Mono's grid commits the edited text after this
+            // handler whatever CancelEdit did.
             if (e != null)
             {
-                this._ValidateConfigName(e.RowIndex);
+                e.Cancel = !this._ValidateConfigName(e.RowIndex);
             }
         }
 

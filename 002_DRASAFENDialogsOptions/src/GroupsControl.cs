@@ -354,13 +354,14 @@ namespace DRASAFEN.Dialogs.Options
 
 
         /// <summary>
-        /// The check reverts a rejected name through CancelEdit itself; the event is not cancelled.
+        /// The check reverts a rejected name through CancelEdit; the event is cancelled too, since
+        /// Mono's grid commits the edited text after this handler whatever CancelEdit did.
         /// </summary>
         private void _dgvGroups_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             if (e != null)
             {
-                _ValidateGroupName(e.RowIndex);
+                e.Cancel = !_ValidateGroupName(e.RowIndex);
             }
         }
 

@@ -2331,7 +2331,8 @@ namespace DRASAFEN.Dialogs.Options
         }
         private void _txtDGPSTxId_Validating(object sender, CancelEventArgs e)
         {
-            string t = Convert.ToString(_dgvInterfaces.CurrentRow.Cells["interfaceTransmitter"].Value);
+            // Mono validates every child when the form closes, also with no port row current.
+            string t = Convert.ToString(_dgvInterfaces.CurrentRow?.Cells["interfaceTransmitter"].Value);
             // "ANY" is accepted for every type. RTCA needs exactly 4 letters or digits, RTCM 0 to
             // 1023, CMR 0 to 31; other types are not checked. Rejected values fall back to "ANY".
             if ("ANY" == _txtDGPSTxId.Text)
