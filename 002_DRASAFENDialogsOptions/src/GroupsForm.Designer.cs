@@ -78,6 +78,7 @@ namespace DRASAFEN.Dialogs.Options
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Logging Group Setup";
+            this.Load += new System.EventHandler(this.GroupsForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GroupsForm_KeyDown);
             this.ResumeLayout(false);
 

@@ -11,6 +11,7 @@ namespace DRASAFEN.Dialogs.Options
     public partial class GroupsForm : DRASAFENForm
     {
         private GroupsControl _groupsControl;
+        private string _group;
 
 
         /// <summary>
@@ -34,9 +35,19 @@ namespace DRASAFEN.Dialogs.Options
             _groupsControl.UpdateUI();
             _panelGroups.Controls.Add(_groupsControl);
 
-            if (group != "")
+            _group = group;
+        }
+
+
+        /// <summary>
+        /// The group is selected here, not in the constructor: under Mono the grid goes back to its
+        /// first row while the form is being shown.
+        /// </summary>
+        private void GroupsForm_Load(object sender, EventArgs e)
+        {
+            if (_group != "")
             {
-                _groupsControl.SetTarget(group);
+                _groupsControl.SetTarget(_group);
             }
         }
 
