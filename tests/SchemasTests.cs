@@ -81,24 +81,23 @@ namespace DRASAFEN.Tests
       Assert.Equal(new[] { "ONCHANGED", "ONCE", "ONTIME" }, almanac.ValidTriggers.ToArray());
       Assert.Equal(new[] { "ONMARK" }, rules.GetLogRule("POSITION").InvalidTriggers[""].ToArray());
       Assert.Equal(new[] { "ONMARK" }, rules.GetLogRule("INSATTITUDE").InvalidTriggers["GROUP"].ToArray());
-      // A rule repeated under one name adds its categories.
-      Assert.True(rules._IsGPSLog("PVTSOL") && rules._IsPVTLog("PVTSOL"));
     }
 
     [Fact]
     public void LogRulesPreferTheSharedFolderFileAndRefuseABrokenList()
     {
       string folder = SharedFolder.Reset();
-      File.WriteAllText(folder + "loglist.xml", "<drasafen xmlns=\"welterex:drasafen\"><loglist><Log Name=\"ONLYLOG\"><Category>SPAN</Category></Log></loglist></drasafen>");
+      File.WriteAllText(folder + "loglist.xml", "<drasafen xmlns=\"welterex:drasafen\"><loglist><Log Name=\"ONLYLOG\"><Category>SPAN</Category></Log><Log Name=\"ONLYLOG\"><Category>RAW</Category></Log></loglist></drasafen>");
       LogRules rules = new LogRules();
       rules.InitLoglist();
       Assert.Equal(LogRules.ErrorType.eNoError, rules.GetLastError());
-      Assert.Single(rules.Rules);
-      Assert.True(rules._IsINSLog("ONLYLOG"));
+      Assert.Equal(2, rules.Rules.Count);
+      // A rule repeated under one name adds its categories.
+      Assert.True(rules._IsINSLog("ONLYLOG") && rules._IsRAWLog("ONLYLOG"));
 
       LogRules other = new LogRules();
       Assert.Equal(LogRules.ErrorType.eInvalidXml, other.LoadFromString("<drasafen xmlns=\"welterex:drasafen\"><loglist><Log Name=\"X\" RawPvtMaxRate=\"fast\"/></loglist></drasafen>"));
-      Assert.Single(other.Rules);
+      Assert.Equal(2, other.Rules.Count);
     }
 
     [Fact]
