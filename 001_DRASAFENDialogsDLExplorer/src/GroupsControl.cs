@@ -286,6 +286,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
                         title = _mainForm.Language.GetString("MB_UploadGroupError_Title");
                         message = localGroup.Get("name") + ": " + _mainForm.Language.GetString("MB_UploadGroupError_Message");
                         MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // Nothing is sent, so the buttons switched off above come back.
+                        _CommandButtonsState(true);
                         return;
                     }
 
@@ -1212,6 +1214,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             this.Controls.Add(this._lblGroupManagement);
             this.Name = "GroupsControl";
             this.Size = new System.Drawing.Size(600, 302);
+            this.Load += new System.EventHandler(this._GroupsControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this._dgvDLGroups)).EndInit();
             this.ResumeLayout(false);
         }
