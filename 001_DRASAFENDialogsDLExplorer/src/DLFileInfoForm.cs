@@ -429,8 +429,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
         if (!isDebugFile)
         {
           int startWeek = fileInfo.GetInt32("startGPSWeek");
-          // Integer division drops the milliseconds, e.g. 345678999 ms becomes 345678 s. Both the
-          // text and the local date use the truncated seconds.
+          // Integer division drops the milliseconds, e.g. 345678999 ms becomes 345678 s, for the
+          // text; the local date gets the milliseconds, which GPSToLocalDateTime turns to seconds.
           int startMSec = fileInfo.GetInt32("startGPSmSec") / 1000;
           string startGPSTime = "(Week " + startWeek + ", Seconds " + startMSec + ")";
 
@@ -438,10 +438,10 @@ namespace DRASAFEN.Dialogs.DLExplorer
           int endMSec = fileInfo.GetInt32("endGPSmSec") / 1000;
           string endGPSTime = "(Week " + fileInfo.Get("endGPSWeek") + ", Seconds " + endMSec + ")";
 
-          DateTime startDate = DLFileUtils.GPSToLocalDateTime(startWeek, startMSec);
+          DateTime startDate = DLFileUtils.GPSToLocalDateTime(startWeek, fileInfo.GetInt32("startGPSmSec"));
           String sDate = startDate.ToString();
 
-          DateTime endDate = DLFileUtils.GPSToLocalDateTime(endWeek, endMSec);
+          DateTime endDate = DLFileUtils.GPSToLocalDateTime(endWeek, fileInfo.GetInt32("endGPSmSec"));
           String eDate = endDate.ToString();
 
           _txtFileInfoMinSats.Text = fileInfo.Get("minSats");
