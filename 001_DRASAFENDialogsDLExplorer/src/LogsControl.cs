@@ -705,9 +705,9 @@ namespace DRASAFEN.Dialogs.DLExplorer
                     _RenameDLFile(fileName, newFileName);
                 }
                 //
-                // End the edit at will.
+                // The grid ends the edit itself when this handler returns; an EndEdit here
+                // raised this handler again, renaming over and over.
                 //
-                _dgvFiles.EndEdit();
             }
         }
 
