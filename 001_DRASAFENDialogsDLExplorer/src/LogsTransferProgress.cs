@@ -109,6 +109,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Load += new System.EventHandler(this.LogsTransferProgress_Load);
             this.ResumeLayout(false);
         }
         #endregion
@@ -130,7 +131,14 @@ namespace DRASAFEN.Dialogs.DLExplorer
             _lblTransferFrom.Text = _mainForm.Language.GetString(_lblTransferFrom.Name) + " " + _mainForm.GetCurrentDevice();
             _lblTransferTo.Text = _mainForm.Language.GetString(_lblTransferTo.Name) + " " + _localFolder;
             _btnCancelDownload.Text = _mainForm.Language.GetString(_btnCancelDownload.Name);
+        }
 
+        /// <summary>
+        /// The first file is asked for once the window handle exists, so that its reply is sure to
+        /// be re-posted to the UI thread (as DLFileInfoForm does).
+        /// </summary>
+        private void LogsTransferProgress_Load(object sender, EventArgs e)
+        {
             _RequestNextFile();
         }
 
