@@ -655,6 +655,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
                     _flightRecorderPart.Visible = false;
                     _targetPanel.Controls.Add(_flightRecorderPart);
                     _flightRecorderPart.Dock = DockStyle.Fill;
+                    _CreateHandles(_flightRecorderPart);
                 }
                 return _flightRecorderPart;
             }
@@ -669,8 +670,22 @@ namespace DRASAFEN.Dialogs.DLExplorer
                     _groupsPart.Visible = false;
                     _targetPanel.Controls.Add(_groupsPart);
                     _groupsPart.Dock = DockStyle.Fill;
+                    _CreateHandles(_groupsPart);
                 }
                 return _groupsPart;
+            }
+        }
+        /// <summary>
+        /// The flight recorder and groups panels are refreshed while hidden. Under Mono the
+        /// children of a hidden panel get no window, and their InvokeRequired is then false on the
+        /// pipe thread, so their windows are made here.
+        /// </summary>
+        private static void _CreateHandles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control child in control.Controls)
+            {
+                _CreateHandles(child);
             }
         }
         private LogsControl LogsPart

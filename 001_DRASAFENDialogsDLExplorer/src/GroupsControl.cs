@@ -1041,7 +1041,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
             this._lblDRASAFENGroups.ForeColor = System.Drawing.Color.Beige;
             this._lblDRASAFENGroups.Location = new System.Drawing.Point(43, 25);
             this._lblDRASAFENGroups.Name = "_lblDRASAFENGroups";
-            this._lblDRASAFENGroups.Size = new System.Drawing.Size(133, 13);
+            // 16 pixels high, not 13: under Mono a label shorter than its font's line draws no text.
+            this._lblDRASAFENGroups.Size = new System.Drawing.Size(133, 16);
             this._lblDRASAFENGroups.TabIndex = 49;
             this._lblDRASAFENGroups.Text = "DRASAFEN Groups";
             // 
@@ -1052,7 +1053,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
             this._lblDLGroups.ForeColor = System.Drawing.Color.Beige;
             this._lblDLGroups.Location = new System.Drawing.Point(330, 25);
             this._lblDLGroups.Name = "_lblDLGroups";
-            this._lblDLGroups.Size = new System.Drawing.Size(133, 13);
+            // 16 pixels high, not 13: under Mono a label shorter than its font's line draws no text.
+            this._lblDLGroups.Size = new System.Drawing.Size(133, 16);
             this._lblDLGroups.TabIndex = 50;
             this._lblDLGroups.Text = "DL Groups";
             // 
@@ -1102,7 +1104,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
             this._dgvDLGroups.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(96)))), ((int)(((byte)(181)))));
             this._dgvDLGroups.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this._dgvDLGroups.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.White;
-            this._dgvDLGroups.RowTemplate.Height = 13;
+            // 20 pixels high, not 13: under Mono a shorter row draws no text.
+            this._dgvDLGroups.RowTemplate.Height = 20;
             this._dgvDLGroups.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this._dgvDLGroups.Size = new System.Drawing.Size(130, 184);
             this._dgvDLGroups.TabIndex = 56;
