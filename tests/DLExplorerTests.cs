@@ -115,16 +115,6 @@ namespace DRASAFEN.Tests
       Settle(form);
     }
 
-    private static string[] Column(DataGridView grid, int column)
-    {
-      return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-    }
-
-    private static string Param(XmlCommand command, string name)
-    {
-      return command.Params.Cast<XmlObject>().First(p => p.Get("name") == name).Get("value");
-    }
-
     [Fact]
     public void ShowListsTheDevicesAndClosingTheWindowOnlyHidesIt()
     {
@@ -190,10 +180,10 @@ namespace DRASAFEN.Tests
       {
         Control panel = Ui.Field<Control>(form, "_portsSettingsPart");
         DataGridView ports = Ui.Find<DataGridView>(panel, "_dgvPorts"), com3 = Ui.Find<DataGridView>(panel, "_dgvCom3");
-        Assert.Equal(new[] { "COM1", "COM2" }, Column(ports, 0));
-        Assert.Equal(new[] { "True", "False" }, Column(ports, 1));
-        Assert.Equal(new[] { "9600", "115200" }, Column(ports, 2));
-        Assert.Equal(new[] { "COM3", "USB1" }, Column(com3, 0));
+        Assert.Equal(new[] { "COM1", "COM2" }, Ui.Column(ports, 0));
+        Assert.Equal(new[] { "True", "False" }, Ui.Column(ports, 1));
+        Assert.Equal(new[] { "9600", "115200" }, Ui.Column(ports, 2));
+        Assert.Equal(new[] { "COM3", "USB1" }, Ui.Column(com3, 0));
         Assert.Equal("BLUETOOTH", com3.Rows[0].Cells[2].Value);
 
         ports.Rows[1].Cells[1].Value = true;
@@ -213,7 +203,7 @@ namespace DRASAFEN.Tests
 
         Select(form, 1);
         DataGridView ethernet = Ui.Find<DataGridView>(panel, "_dvgEthernet");
-        Assert.Equal(new[] { "COM1", "COM2", "COM3" }, Column(ports, 0));
+        Assert.Equal(new[] { "COM1", "COM2", "COM3" }, Ui.Column(ports, 0));
         Assert.Equal(new[] { "ETH1", "10.0.0.2", "255.255.255.0", "10.0.0.1", "UDP" }, Enumerable.Range(0, 5).Select(c => Convert.ToString(ethernet.Rows[0].Cells[c].Value)).ToArray());
         Assert.True(ethernet.Visible);
         Assert.False(com3.Visible);
@@ -230,10 +220,10 @@ namespace DRASAFEN.Tests
         ComboBox categories = Ui.Find<ComboBox>(panel, "_cmbStatusCategory");
         DataGridView rows = Ui.Find<DataGridView>(panel, "_dgvCFCardStatus");
         Assert.Equal(new[] { "Category 1:C.", "Category 2: B" }, categories.Items.Cast<string>().ToArray());
-        Assert.Equal(new[] { "CF card init", "CF card initialized" }, Column(rows, 0));
-        Assert.Equal(new[] { "OK", "42" }, Column(rows, 1));
+        Assert.Equal(new[] { "CF card init", "CF card initialized" }, Ui.Column(rows, 0));
+        Assert.Equal(new[] { "OK", "42" }, Ui.Column(rows, 1));
         categories.SelectedIndex = 1;
-        Assert.Equal(new[] { "2 Forced log close", "Fixed" }, new[] { Column(rows, 0)[0], Column(rows, 1)[0] });
+        Assert.Equal(new[] { "2 Forced log close", "Fixed" }, new[] { Ui.Column(rows, 0)[0], Ui.Column(rows, 1)[0] });
 
         Click(panel, "_btnCFCardCopyToClipboard");
         string nl = Environment.NewLine;
@@ -243,7 +233,7 @@ namespace DRASAFEN.Tests
         Select(form, 1);
         panel = Panel(form, "_btnCFCard", "_cfCardPart");
         Assert.Equal("SE-1", main.WaitFor("getSDCardStatus")[0].Get("target"));
-        Assert.Equal(new[] { "soft detected mapform", "software detected unlock" }, Column(rows, 0));
+        Assert.Equal(new[] { "soft detected mapform", "software detected unlock" }, Ui.Column(rows, 0));
       });
     }
 
@@ -265,14 +255,14 @@ namespace DRASAFEN.Tests
         state = "ON";
         Next(main, "getFlightRecorderInfo", () => start.PerformClick());
         XmlCommand set = main.WaitFor("setFlightRecorderInfo")[0];
-        Assert.Equal(new[] { "DL-1", "ON", "0", "1" }, new[] { set.Get("target"), Param(set, "state"), Param(set, "reportHW"), Param(set, "reportTracking") });
+        Assert.Equal(new[] { "DL-1", "ON", "0", "1" }, new[] { set.Get("target"), MainProgram.Param(set, "state"), MainProgram.Param(set, "reportHW"), MainProgram.Param(set, "reportTracking") });
         Settle(form);
         Assert.Equal("ON", Ui.Find<Control>(panel, "_txtFlightRecCurrentStatus").Text);
         Assert.Equal(new[] { false, true, false }, new[] { start.Enabled, stop.Enabled, hw.Enabled });
 
         state = "OFF";
         Next(main, "getFlightRecorderInfo", () => stop.PerformClick());
-        Assert.Equal("OFF", Param(main.WaitFor("setFlightRecorderInfo", 2)[1], "state"));
+        Assert.Equal("OFF", MainProgram.Param(main.WaitFor("setFlightRecorderInfo", 2)[1], "state"));
         Settle(form);
         Assert.Equal("OFF", Ui.Find<Control>(panel, "_txtFlightRecCurrentStatus").Text);
       });

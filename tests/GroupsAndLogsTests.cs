@@ -148,20 +148,6 @@ namespace DRASAFEN.Tests
       options.Save();
     }
 
-    private static string Param(XmlCommand command, string name)
-    {
-      XmlObject param = command.Params.Find(p => p.Get("name") == name);
-      return param == null ? null : param.Get("value");
-    }
-
-    private static List<string> Column(DataGridView grid, string column)
-    {
-      List<string> values = new List<string>();
-      foreach (DataGridViewRow row in grid.Rows)
-        values.Add(Convert.ToString(row.Cells[column].Value));
-      return values;
-    }
-
     private static void Select(DataGridView grid, params int[] rows)
     {
       grid.ClearSelection();
@@ -179,7 +165,7 @@ namespace DRASAFEN.Tests
       {
         ListBox local = dl.Find<ListBox>("_lbLocalGroups");
         Assert.Equal(new object[] { "LOCAL", "FAST" }, new[] { local.Items[0], local.Items[1] });
-        Assert.Equal(new[] { "G1", "G2" }, Column(dl.Grid("_dgvDLGroups"), "groupName"));
+        Assert.Equal(new[] { "G1", "G2" }, Ui.Column(dl.Grid("_dgvDLGroups"), "groupName"));
         Assert.Equal("DL-1", dl.Sent("getDLGroups")[0].Get("target"));
         Assert.Equal("G2", Ui.Field<string>(Ui.Find<Control>(dl.Form, "_dgvDLGroups").Parent, "_strActiveGroup"));
         Assert.False(dl.Find<Button>("_btnGroupStart").Enabled);
@@ -338,13 +324,13 @@ namespace DRASAFEN.Tests
         Assert.Equal(new[] { dl.Text("MB_GroupLogFileExists_Message") }, boxes);
         Assert.Equal("DL-1", dl.Sent("getDRASAFENStatus")[0].Get("target"));
         XmlCommand start = dl.Sent("activateDLGroup")[0];
-        Assert.Equal(new[] { "G1", "COM2", "MYLOGFIL.PDC" }, new[] { Param(start, "groupName"), Param(start, "port"), Param(start, "filename") });
+        Assert.Equal(new[] { "G1", "COM2", "MYLOGFIL.PDC" }, new[] { MainProgram.Param(start, "groupName"), MainProgram.Param(start, "port"), MainProgram.Param(start, "filename") });
 
         dl.Replies["getDLActiveGroup"] = "<param value=\"G1\"/>";
         dl.Click("_btnGroupRefresh", "getDLActiveGroup");
         Assert.True(dl.Find<Button>("_btnGroupStop").Enabled);
         XmlCommand stop = dl.Click("_btnGroupStop", "activateDLGroup");
-        Assert.Equal("", Param(stop, "groupName"));
+        Assert.Equal("", MainProgram.Param(stop, "groupName"));
       });
     }
 
@@ -428,14 +414,14 @@ namespace DRASAFEN.Tests
       Explore("_btnLogs", dl =>
       {
         DataGridView grid = dl.Grid("_dgvFiles");
-        Assert.Equal(new[] { "A.PDC", "B.PDC", "OPEN.PDC", "debuglog.bin" }, Column(grid, "name"));
-        Assert.Equal(new[] { "3.00 KB", "1.00 KB", "", "4.77 MB" }, Column(grid, "size"));
-        Assert.Equal(new[] { "Log", "Log", "Log", "Debug" }, Column(grid, "type"));
+        Assert.Equal(new[] { "A.PDC", "B.PDC", "OPEN.PDC", "debuglog.bin" }, Ui.Column(grid, "name"));
+        Assert.Equal(new[] { "3.00 KB", "1.00 KB", "", "4.77 MB" }, Ui.Column(grid, "size"));
+        Assert.Equal(new[] { "Log", "Log", "Log", "Debug" }, Ui.Column(grid, "type"));
         string date = new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc).ToLocalTime().ToString();
-        Assert.Equal(new[] { date, date, "", date }, Column(grid, "dateModified"));
-        Assert.All(Column(grid, "open"), image => Assert.Equal("System.Drawing.Bitmap", image));
+        Assert.Equal(new[] { date, date, "", date }, Ui.Column(grid, "dateModified"));
+        Assert.All(Ui.Column(grid, "open"), image => Assert.Equal("System.Drawing.Bitmap", image));
         Assert.Equal(new[] { "OPEN.PDC" }, Ui.Field<List<string>>(grid.Parent, "_openedFiles"));
-        Assert.Equal("debuglog.bin", Param(dl.Sent("getDLFileInfo")[0], "value"));
+        Assert.Equal("debuglog.bin", MainProgram.Param(dl.Sent("getDLFileInfo")[0], "value"));
         Assert.True(dl.Find<Button>("_btnLogsRefresh").Enabled);
       });
     }
@@ -485,9 +471,9 @@ namespace DRASAFEN.Tests
         timer.Stop();
         Assert.Contains(dl.Text("MB_DownloadFileIsOpen_Message"), boxes);
         List<XmlCommand> downloads = dl.Sent("downloadDLFile");
-        Assert.Equal(new[] { "A.PDC", "B.PDC" }, new SortedSet<string>(downloads.ConvertAll(c => Param(c, "filename"))));
-        Assert.Equal(Path.GetTempPath(), Param(downloads[0], "localFolder"));
-        Assert.Contains(Param(downloads[0], "filename") == "A.PDC" ? 75 : 25, bar);
+        Assert.Equal(new[] { "A.PDC", "B.PDC" }, new SortedSet<string>(downloads.ConvertAll(c => MainProgram.Param(c, "filename"))));
+        Assert.Equal(Path.GetTempPath(), MainProgram.Param(downloads[0], "localFolder"));
+        Assert.Contains(MainProgram.Param(downloads[0], "filename") == "A.PDC" ? 75 : 25, bar);
 
         Select(dl.Grid("_dgvFiles"), 0, 1);
         dl.DownloadTime = 1500;
@@ -543,7 +529,7 @@ namespace DRASAFEN.Tests
         Assert.Empty(dl.Sent("renameDLFile"));
         Assert.Empty(rename("Log2024"));
         XmlCommand command = dl.Main.WaitFor("renameDLFile")[0];
-        Assert.Equal(new[] { "A", "Log2024" }, new[] { Param(command, "oldName"), Param(command, "newName") });
+        Assert.Equal(new[] { "A", "Log2024" }, new[] { MainProgram.Param(command, "oldName"), MainProgram.Param(command, "newName") });
       });
     }
 
@@ -564,7 +550,7 @@ namespace DRASAFEN.Tests
           Ui.Find<Button>(form, "_btnFileInfoOK").PerformClick();
           return true;
         }, () => dl.Click("_btnLogsFileInfo", "getDLFileInfo"));
-        Assert.Equal("A.PDC", Param(dl.Sent("getDLFileInfo")[1], "value"));
+        Assert.Equal("A.PDC", MainProgram.Param(dl.Sent("getDLFileInfo")[1], "value"));
         string first = new DateTime(2024, 1, 4, 0, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString();
         string last = new DateTime(2024, 1, 4, 1, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString();
         Assert.Equal(new[] { "A.PDC", "Log", "3.00 KB (3,072 bytes)", "5", last, first, "(Week 2295, Seconds 345600)", last, "(Week 2295, Seconds 349200)" },

@@ -88,6 +88,15 @@ namespace DRASAFEN.Tests
       }
     }
 
+    /// <summary>
+    /// The value of the request's param of that name, null when there is none.
+    /// </summary>
+    public static string Param(XmlCommand command, string name)
+    {
+      XmlObject param = command.Params.Find(p => p.Get("name") == name);
+      return param == null ? null : param.Get("value");
+    }
+
     public static void Write(Stream stream, string xml)
     {
       byte[] data = Encoding.UTF8.GetBytes(xml);

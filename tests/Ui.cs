@@ -80,6 +80,22 @@ namespace DRASAFEN.Tests
     }
 
     /// <summary>
+    /// The texts of a grid column's cells, top to bottom.
+    /// </summary>
+    public static List<string> Column(DataGridView grid, string column)
+    {
+      List<string> values = new List<string>();
+      foreach (DataGridViewRow row in grid.Rows)
+        values.Add(Convert.ToString(row.Cells[column].Value));
+      return values;
+    }
+
+    public static List<string> Column(DataGridView grid, int column)
+    {
+      return Column(grid, grid.Columns[column].Name);
+    }
+
+    /// <summary>
     /// A private field of the object, for the parts that are no Control (ToolStrip buttons,
     /// columns, sections).
     /// </summary>
