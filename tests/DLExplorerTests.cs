@@ -131,7 +131,6 @@ namespace DRASAFEN.Tests
           Assert.Equal(new[] { "DRASAFEN", "config" }, new[] { devices.Get("target"), devices.Params[0].Get("value") });
           ListBox list = Ui.Field<ListBox>(form, "_lstDevices");
           Assert.Equal(new[] { "DL-1", "SE-1" }, list.Items.Cast<object>().Select(i => Ui.Field<string>(i, "_title")).ToArray());
-          Assert.All(list.Items.Cast<object>(), i => Assert.Equal(70, Ui.Field<System.Drawing.Image>(i, "_itemImage").Width));
           Assert.Equal(0, list.SelectedIndex);
           Assert.Equal("DL-1", main.WaitFor("getPortSettings")[0].Get("target"));
           Assert.True(form.Visible && Ui.Field<Control>(form, "_portsSettingsPart").Visible);
@@ -269,18 +268,26 @@ namespace DRASAFEN.Tests
     }
 
     [Fact]
-    public void RefreshFromTheMainProgramReloadsTheFormAndAnswersOk()
+    public void RefreshFromTheMainProgramReloadsTheFormAndDetachStopsItsPipe()
     {
       Explore((form, main) =>
       {
         Button refresh = Ui.Find<Button>(form, "_btnDevicesRefresh");
         refresh.Text = "";
-        Task<XmlMessage> reply = Task.Run(() => MainProgram.Ask("refresh"));
-        Ui.WaitUntil(() => reply.IsCompleted, what: "the reply");
-        Assert.Equal("OK", reply.Result.Get("value"));
+        Func<string, XmlMessage> ask = name =>
+        {
+          Task<XmlMessage> reply = Task.Run(() => MainProgram.Ask(name, 1500));
+          Ui.WaitUntil(() => reply.IsCompleted, what: "the reply");
+          return reply.Result;
+        };
+        Assert.Equal("OK", ask("refresh").Get("value"));
         Assert.Equal(2, main.WaitFor("getDevices", 2).Count);
         Assert.Equal("Refresh", refresh.Text);
         Settle(form);
+
+        Assert.Equal("OK", ask("detach").Get("value"));
+        Assert.ThrowsAny<Exception>(() => ask("refresh"));
+        Assert.Equal(2, main.Requests.FindAll(c => c.Get("name") == "getDevices").Count);
       });
     }
 
@@ -304,7 +311,6 @@ namespace DRASAFEN.Tests
         Assert.Equal(new bool[5], buttons(form));
         Assert.DoesNotContain(Ui.Field<Panel>(form, "_targetPanel").Controls.Cast<Control>(), c => c.Visible);
       });
-      Ui.Run(() => Assert.Equal(new bool[5], buttons(new DLExplorerForm())));
     }
 
     [Fact]

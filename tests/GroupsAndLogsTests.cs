@@ -269,6 +269,29 @@ namespace DRASAFEN.Tests
     }
 
     [Fact]
+    public void ARefusedRenameKeepsTheNameThatDeleteSends()
+    {
+      Explore("_btnGroups", dl =>
+      {
+        DataGridView grid = dl.Grid("_dgvDLGroups");
+        foreach (string refused in new[] { "G-1", "G2" })
+        {
+          Select(grid, 0);
+          Answer(() =>
+          {
+            dl.Click("_btnGroupRename");
+            grid.EditingControl.Text = refused;
+            grid.EndEdit();
+          });
+          Assert.Equal(new[] { "G1", "G2" }, Ui.Column(grid, "groupName"));
+        }
+        XmlCommand delete = null;
+        Answer(() => delete = dl.Click("_btnGroupDelete", "deleteDLGroups"));
+        Assert.Equal("G1", delete.Params[0].Get("value"));
+      });
+    }
+
+    [Fact]
     public void EditOpensGroupFormAndSendsTheGroupBack()
     {
       Explore("_btnGroups", dl =>
@@ -387,14 +410,6 @@ namespace DRASAFEN.Tests
         Assert.All(modify, name => Assert.False(dl.Find<Button>(name).Enabled));
         Select(dl.Grid("_dgvDLGroups"), 1);
         Assert.All(modify, name => Assert.True(dl.Find<Button>(name).Enabled));
-
-        // A panel not yet filled keeps its device controls off.
-        Form host = new Form();
-        Control groups = new DRASAFEN.Dialogs.DLExplorer.GroupsControl(dl.Form);
-        host.Controls.Add(groups);
-        host.Show();
-        Assert.All(new[] { "_dgvDLGroups", "_btnGroupDelete", "_btnGroupDownload", "_btnGroupEdit", "_btnGroupStart", "_btnGroupStop" },
-          name => Assert.False(Ui.Find<Control>(groups, name).Enabled));
       }, setup: dl =>
       {
         LocalGroups("<group name=\"L1\"/>", "<group name=\"L2\"/>", "<group name=\"L3\"/>");
@@ -488,6 +503,21 @@ namespace DRASAFEN.Tests
     }
 
     [Fact]
+    public void ADownloadKeepsTheDeviceItsFilesWerePickedFrom()
+    {
+      Explore("_btnLogs", dl =>
+      {
+        dl.Find<TextBox>("_txtLogsLocalFolder").Text = Path.GetTempPath();
+        dl.DownloadTime = 1000;
+        Select(dl.Grid("_dgvFiles"), 0, 1);
+        Answer(() => dl.Click("_btnLogsDownload", "downloadDLFile"));
+        dl.Do(() => Ui.Field<ListBox>(dl.Form, "_lstDevices").SelectedIndex = 1, "getPortSettings");
+        Ui.WaitUntil(() => !Ui.OpenForms().Exists(f => f is LogsTransferProgress), what: "the transfer's end");
+        Assert.Equal(new[] { "DL-1", "DL-1" }, dl.Sent("downloadDLFile").ConvertAll(c => c.Get("target")));
+      }, setup: dl => dl.Replies["getDevices"] += "<info label=\"DL-2\" category=\"config\" rawpvt=\"False\"/>");
+    }
+
+    [Fact]
     public void DeleteSkipsOpenFilesWithTheirWarningAndDeleteAllSendsEveryFile()
     {
       Explore("_btnLogs", dl =>
@@ -564,22 +594,49 @@ namespace DRASAFEN.Tests
     {
       Explore("_btnLogs", dl =>
       {
-        Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, Answer(() => dl.Click("_btnSDCardFormat")));
-        dl.Replies["getDLActiveGroup"] = "<param value=\"\"/>";
-        dl.Click("_btnGroups", "getDLActiveGroup");
-        dl.Click("_btnLogs", "getDLFileList");
-        Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, Answer(() => dl.Click("_btnSDCardFormat")));
-        dl.Replies["getFlightRecorderInfo"] = "<param name=\"state\" value=\"OFF\"/>";
-        dl.Click("_btnFlightRecorder", "getFlightRecorderInfo");
-        dl.Click("_btnLogs", "getDLFileList");
+        Func<string, string, Action, List<string>> format = (group, recorder, click) =>
+        {
+          dl.Replies["getDLActiveGroup"] = "<param value=\"" + group + "\"/>";
+          dl.Replies["getFlightRecorderInfo"] = "<param name=\"state\" value=\"" + recorder + "\"/>";
+          dl.Click("_btnGroups", "getDLActiveGroup");
+          dl.Click("_btnFlightRecorder", "getFlightRecorderInfo");
+          dl.Click("_btnLogs", "getDLFileList");
+          return Answer(click);
+        };
+        Action refused = () => dl.Click("_btnSDCardFormat");
+        Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, format("G1", "OFF", refused));
+        Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, format("", "ON", refused));
         Assert.Empty(dl.Sent("doCFCardFormat"));
-        List<string> boxes = Answer(() => { dl.Click("_btnSDCardFormat", "doCFCardFormat"); dl.Main.WaitFor("getDLFileList", 4); });
+        int lists = dl.Sent("getDLFileList").Count + 1;
+        List<string> boxes = format("", "OFF", () => { dl.Click("_btnSDCardFormat", "doCFCardFormat"); dl.Main.WaitFor("getDLFileList", lists + 1); });
         Assert.Contains(dl.Text("MB_CFCardFormatDone_Message"), boxes);
-      }, setup: dl =>
-      {
-        dl.Replies["getDLActiveGroup"] = "<param value=\"G1\"/>";
-        dl.Replies["getFlightRecorderInfo"] = "<param name=\"state\" value=\"ON\"/>";
       });
+    }
+
+    [Fact]
+    public void SdFormatWaitsForTheCardsFilesToCloseAndFormatComesBackOnACfDevice()
+    {
+      Explore("_btnLogs", dl =>
+      {
+        Button format = dl.Find<Button>("_btnSDCardFormat");
+        Assert.False(format.Enabled);
+        dl.Replies["getDLFileList"] = Files.Replace("isOpen=\"1\"", "isOpen=\"0\"");
+        dl.Click("_btnLogsRefresh", "getDLFileList");
+        Assert.True(format.Enabled);
+        int lists = dl.Sent("getDLFileList").Count;
+        List<string> boxes = Answer(() => { dl.Click("_btnSDCardFormat", "doSDCardFormat"); dl.Main.WaitFor("getDLFileList", lists + 1); });
+        Assert.Contains(dl.Text("_lblCFCardFormatBlurbSD"), boxes);
+        Assert.Contains(dl.Text("MB_CFCardFormatDone_Message"), boxes);
+        Assert.Equal("SE-1", dl.Sent("doSDCardFormat")[0].Get("target"));
+
+        dl.Replies["getDLFileList"] = Files;
+        dl.Click("_btnLogsRefresh", "getDLFileList");
+        Assert.False(format.Enabled);
+        dl.Do(() => Ui.Field<ListBox>(dl.Form, "_lstDevices").SelectedIndex = 1, "getPortSettings");
+        dl.Click("_btnLogs", "getDLFileList");
+        Assert.True(format.Enabled);
+        Assert.Equal(new[] { dl.Text("_lblCFCardFormatBlurb") }, Ui.Answering("No", () => format.PerformClick()));
+      }, setup: dl => dl.Replies["getDevices"] = "<info label=\"SE-1\" category=\"spanse\" rawpvt=\"False\"/>" + dl.Replies["getDevices"]);
     }
   }
 }

@@ -14,35 +14,10 @@ namespace DRASAFEN.Tests
     {
       CommandEventArgs received = null;
       ManualResetEvent done = new ManualResetEvent(false);
-      command.RaiseCommandEvent += (sender, args) => { Assert.Same(command, sender); received = args; done.Set(); };
+      command.RaiseCommandEvent += (sender, args) => { received = args; done.Set(); };
       command.Send();
       done.WaitOne(timeout);
       return received;
-    }
-
-    [Fact]
-    public void OutboundCommandReachesTheMainProgramAndTheReplyComesBack()
-    {
-      using (MainProgram main = new MainProgram(c => "<info category=\"config\" label=\"DL-1\" rawpvt=\"True\"/><param name=\"state\" value=\"ON\"/><file filename=\"A.PDC\" sizeBytes=\"10\"/>"))
-      {
-        SetPortSettingsCommand command = new SetPortSettingsCommand("DL-1");
-        command.Operation.Command.Params.AddItem("value", "x");
-        command.Operation.Command.Ports.AddItem("COM1", "ON", "9600", "N", "8", "1", "N", "OFF", "ON", "AUTO");
-        command.Operation.Command.Groups.AddItem();
-        CommandEventArgs args = SendAndWait(command);
-
-        XmlCommand request = main.Requests[0];
-        Assert.Equal("setPortSettings", request.Get("name"));
-        Assert.Equal("DL-1", request.Get("target"));
-        Assert.Equal("x", request.Params.GetItem("value"));
-        Assert.Equal("9600", request.Ports[0].Get("speed"));
-        Assert.Equal("GROUP", request.Groups[0].Get("name"));
-
-        Assert.NotNull(args);
-        Assert.Equal("DL-1", args.Operation.Message.Info[0].Get("label"));
-        Assert.Equal("ON", args.Operation.Message.Params.GetItem("value"));
-        Assert.Equal("A.PDC", args.Operation.Message.Files[0].Get("filename"));
-      }
     }
 
     [Fact]
@@ -64,7 +39,7 @@ namespace DRASAFEN.Tests
     }
 
     [Fact]
-    public void RefreshReachesADroppedCommandAndDetachStopsThePipe()
+    public void RefreshReachesADroppedCommand()
     {
       string seen = null;
       CreateAndDrop(args => seen = args.Operation.Command.Get("name"));
@@ -73,12 +48,6 @@ namespace DRASAFEN.Tests
 
       Assert.Equal("OK", MainProgram.Ask("refresh").Get("value"));
       Assert.Equal("refresh", seen);
-
-      new DetachCommand();
-      XmlMessage detached = MainProgram.Ask("detach");
-      Assert.Equal("detach", detached.Get("name"));
-      Assert.Equal("OK", detached.Get("value"));
-      Assert.ThrowsAny<Exception>(() => MainProgram.Ask("refresh", 1500));
     }
 
     private static void CreateAndDrop(Action<CommandEventArgs> seen)

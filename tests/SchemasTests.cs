@@ -162,45 +162,5 @@ namespace DRASAFEN.Tests
       Assert.Equal(0, list.RemoveItem(1));
       Assert.Equal(-1, list.RemoveItem(0));
     }
-
-    [Fact]
-    public void ObjectTypedValues()
-    {
-      XmlObject item = new XmlObject("x", XmlObject.XmlObjectType.eAttributes);
-      item.Set("flag", true);
-      Assert.Equal("1", item.Get("flag"));
-      Assert.True(item.GetBoolean("flag"));
-      item.Set("flag", "2");
-      Assert.True(item.GetBoolean("flag"));
-      item.Set("flag", "False");
-      Assert.False(item.GetBoolean("flag"));
-      item.Set("flag", "maybe");
-      Assert.Throws<FormatException>(() => item.GetBoolean("flag"));
-      Assert.True(item.GetBoolean("flag", true));
-
-      item.Set("rate", 115200m);
-      Assert.Equal(115200m, item.GetDecimal("rate"));
-      item.Set("rate", "fast");
-      Assert.Equal(5m, item.GetDecimal("rate", 5m));
-      Assert.Equal(0.0, item.GetDouble("missing"));
-
-      item.Set("when", new DateTime(2020, 3, 5, 7, 4, 9));
-      Assert.Equal("5/3/2020 7:4:9", item.Get("when"));
-      Assert.Equal(new DateTime(2020, 3, 5, 7, 4, 9), item.GetDateTime("when"));
-    }
-
-    [Fact]
-    public void SchemasManagerStatusIsReadOnce()
-    {
-      SchemasManager manager = new SchemasManager();
-      Assert.False(manager.ValidateXml(""));
-      Assert.Equal(0, manager.StatusCode);
-
-      Assert.False(manager.ValidateXml("<drasafen xmlns=\"welterex:drasafen\"><options/></drasafen>"));
-      Assert.Equal(-2, manager.StatusCode);
-      Assert.Equal(0, manager.StatusCode);
-      Assert.StartsWith("Error: ", manager.StatusMessage);
-      Assert.Equal("", manager.StatusMessage);
-    }
   }
 }

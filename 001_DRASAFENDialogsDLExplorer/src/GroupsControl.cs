@@ -525,11 +525,15 @@ namespace DRASAFEN.Dialogs.DLExplorer
         /////////////////////////////////////////////////////////////////////////////////
         private void _dgvDLGroups_MouseClick(object sender, MouseEventArgs e)
         {
-            // The validating handler never reads its arguments, so a click with null ones commits
-            // a pending rename.
+            // The validating handler reads its arguments only to cancel a refused name, so a click
+            // with null ones commits a pending rename.
             _dgvDLGroups_CellValidating(null, null);
         }
 
+        /// <summary>
+        /// A refused name cancels the event too: Mono's grid commits the edited text after this
+        /// handler whatever CancelEdit did.
+        /// </summary>
         private void _dgvDLGroups_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             if (_dgvDLGroups.IsCurrentCellInEditMode)
@@ -552,6 +556,10 @@ namespace DRASAFEN.Dialogs.DLExplorer
                         string title = _mainForm.Language.GetString("MB_GroupNotValid_Title");
                         string message = _mainForm.Language.GetString("MB_GroupNotValid_Message");
                         MessageBox.Show(message, title);
+                        if (e != null)
+                        {
+                            e.Cancel = true;
+                        }
                         _dgvDLGroups.CancelEdit();
                         return;
                     }
@@ -561,6 +569,10 @@ namespace DRASAFEN.Dialogs.DLExplorer
                         string title = _mainForm.Language.GetString("MB_GroupAlreadyTaken_Title");
                         string message = _mainForm.Language.GetString("MB_GroupAlreadyTaken_Message");
                         MessageBox.Show(message, title);
+                        if (e != null)
+                        {
+                            e.Cancel = true;
+                        }
                         _dgvDLGroups.CancelEdit();
                         return;
                     }

@@ -125,6 +125,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
 			}
 			else
 			{
+                // Format is guarded when clicked (IsWritingToCFCard) on these units.
+                _btnSDCardFormat.Enabled = true;
                 // In xPAK, we can download/delete only if the files are not
                 // opened (being logged)
 				if(_openedFiles.Count != 0 || _dgvFiles.Rows.Count == 0)

@@ -13,6 +13,11 @@ namespace DRASAFEN.Dialogs.DLExplorer
     public class LogsTransferProgress : Form
     {
         private DLExplorerForm _mainForm;
+        /// <summary>
+        /// The device whose list the files were picked from, kept from the start: the window is
+        /// modeless and another device may be chosen while it runs.
+        /// </summary>
+        private string _device;
         private string _localFolder;
         /// <summary>
         /// File names with their size in bytes, as text.
@@ -119,6 +124,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             InitializeComponent();
 
             _mainForm = mainForm;
+            _device = _mainForm.GetCurrentDevice();
             _localFolder = localFolder;
             _files = files;
             foreach (KeyValuePair<string, string> file in _files)
@@ -128,7 +134,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
 
             this.Text = _mainForm.Language.GetString(_lblTransferProgress.Name);
             _lblTransferProgress.Text = _mainForm.Language.GetString(_lblTransferProgress.Name);
-            _lblTransferFrom.Text = _mainForm.Language.GetString(_lblTransferFrom.Name) + " " + _mainForm.GetCurrentDevice();
+            _lblTransferFrom.Text = _mainForm.Language.GetString(_lblTransferFrom.Name) + " " + _device;
             _lblTransferTo.Text = _mainForm.Language.GetString(_lblTransferTo.Name) + " " + _localFolder;
             _btnCancelDownload.Text = _mainForm.Language.GetString(_btnCancelDownload.Name);
         }
@@ -165,7 +171,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             string filename = _files[_current].Key;
             _lblTransferFile.Text = _mainForm.Language.GetString(_lblTransferFile.Name) + " " + filename;
 
-            _pending = new DownloadDLFileCommand(_mainForm.GetCurrentDevice());
+            _pending = new DownloadDLFileCommand(_device);
             _pending.RaiseCommandEvent += _OnDownloadDLFileMessage;
             _pending.Operation.Command.Params.AddItem("filename", filename);
             _pending.Operation.Command.Params.AddItem("localFolder", _localFolder);
