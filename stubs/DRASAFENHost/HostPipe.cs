@@ -172,7 +172,19 @@ namespace DRASAFENHost
         case "activateDLGroup": device.Attributes.Set("activeGroup", _Param(command, "groupName")); break;
         case "getLogList": lists.Add(device.Logs); break;
         case "getPortSettings": lists.Add(device.Ports); break;
-        case "setPortSettings": device.Ports = command.Ports; break;
+        case "setPortSettings":
+          // As the main program applies it: ETH1 comes in the serial-port shape, its "breaks"
+          // holding the protocol and its "type" only whether that changed, with power always OFF.
+          // The stored type is the protocol (UDP 0, else 1) and the stored power (device type) is kept.
+          XmlObject eth = device.Ports.Find(p => p.Get("name") == "ETH1");
+          foreach (XmlObject port in command.Ports.FindAll(p => p.Get("name") == "ETH1"))
+          {
+            port.Set("type", port.Get("breaks") == "UDP" ? "0" : "1");
+            if (eth != null)
+              port.Set("power", eth.Get("power"));
+          }
+          device.Ports = command.Ports;
+          break;
         case "resetDLPorts": device.Ports = device.Section("ports").Ports; break;
         case "getDLFileList": lists.Add(device.Files); break;
         case "getDLFileInfo":
