@@ -612,8 +612,9 @@ namespace DRASAFEN.Tests
         Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, format("G1", "OFF", refused));
         Assert.Equal(new[] { dl.Text("MB_CFCardFormatWriteBusy_Message") }, format("", "ON", refused));
         Assert.Empty(dl.Sent("doCFCardFormat"));
-        int lists = dl.Sent("getDLFileList").Count + 1;
-        List<string> boxes = format("", "OFF", () => { dl.Click("_btnSDCardFormat", "doCFCardFormat"); dl.Main.WaitFor("getDLFileList", lists + 1); });
+        // The Logs panel's list, then the one asked for after the format.
+        int lists = dl.Sent("getDLFileList").Count + 2;
+        List<string> boxes = format("", "OFF", () => { dl.Click("_btnSDCardFormat", "doCFCardFormat"); dl.Main.WaitFor("getDLFileList", lists); });
         Assert.Contains(dl.Text("MB_CFCardFormatDone_Message"), boxes);
       });
     }
