@@ -464,6 +464,21 @@ namespace DRASAFEN.Tests
         Assert.True(Directory.Exists(chosen));
         dl.Click("_btnLogsRefresh", "getDLFileList");
         Assert.Equal(chosen, folder.Text);
+        // A folder picked with Browse is kept by the next refresh too.
+        string picked = Path.GetTempPath().TrimEnd('/');
+        folder.Text = picked;
+        System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 };
+        ok.Tick += (s, e) =>
+        {
+          foreach (Form form in Ui.OpenForms())
+            foreach (Control button in form.Controls)
+              if (form.Visible && button is Button && button.Text == "OK") ((Button)button).PerformClick();
+        };
+        ok.Start();
+        dl.Click("_btnLogFolderBrowse");
+        ok.Stop();
+        dl.Click("_btnLogsRefresh", "getDLFileList");
+        Assert.Equal(picked, folder.Text);
         Directory.Delete(chosen);
         File.Delete(file);
       });

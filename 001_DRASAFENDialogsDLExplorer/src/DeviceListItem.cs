@@ -106,6 +106,10 @@ namespace DRASAFEN.Dialogs.DLExplorer
             
             //Dibujamos el rectange de los bordes al final para que quede encima
             e.DrawFocusRectangle();
+
+            boldFont.Dispose();
+            format.Dispose();
+            back.Dispose();
         }
 
         #endregion

@@ -217,12 +217,13 @@ namespace DRASAFEN.Dialogs.DLExplorer
         }
 
         /// <summary>
-        /// Start needs at least one report selected and a status other than exactly "ON".
+        /// Start needs at least one report selected and a status of "OFF" in any case, as the
+        /// reply handler has it.
         /// </summary>
         private void _CheckBoxesCheckChange(object sender, EventArgs e)
         {
             if ((_cbFlightRecReportHW.Checked || _cbFlightRecReportTracking.Checked)
-                && _txtFlightRecCurrentStatus.Text != "ON")
+                && _txtFlightRecCurrentStatus.Text.ToUpper() == "OFF")
                 _btnFlightRecStart.Enabled = true;
             else _btnFlightRecStart.Enabled = false;
         }
@@ -231,7 +232,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
         /// Get if the flight recorder is running or not
         /// </summary>
         /// <returns></returns>
-        public bool IsRunning() { return (_txtFlightRecCurrentStatus.Text == "ON"); }
+        public bool IsRunning() { return (_txtFlightRecCurrentStatus.Text.ToUpper() == "ON"); }
 
         /// <summary>
         /// This matches the reply handlers' signature so they can be re-posted through BeginInvoke.

@@ -23,8 +23,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
         private DLExplorerForm _mainForm;
         private XmlItemList _files;
         /// <summary>
-        /// Holds the download folder for each device name, written by RefreshContent and
-        /// _txtLogsLocalFolder_Validating.
+        /// Holds the download folder for each device name, written by RefreshContent,
+        /// _btnLogFolderBrowse_Click and _txtLogsLocalFolder_Validating.
         /// </summary>
         private Dictionary<String, String> _targetPathList;
         /// <summary>
@@ -531,6 +531,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             if (result == DialogResult.OK)
             {
                  _txtLogsLocalFolder.Text = folderDialog.SelectedPath;
+                 _targetPathList[_mainForm.GetCurrentDevice()] = _txtLogsLocalFolder.Text;
             }
         }
 
@@ -596,6 +597,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
 
             DLFileInfoForm infoForm = new DLFileInfoForm(_mainForm, filename);
             infoForm.ShowDialog(_mainForm);
+            infoForm.Dispose();
         }
 
         /// <summary>

@@ -332,11 +332,11 @@ namespace DRASAFEN.Dialogs.DLExplorer
 
             ((OutboundCommand)sender).RaiseCommandEvent -= _OnSetPortSettingsMessage;
 
-            // Reloading after the Set reply makes the grids show what the device now reports, not
-            // what was typed.
-            RefreshContent();
-
             _CommandButtonsState(true);
+
+            // Reloading after the Set reply makes the grids show what the device now reports, not
+            // what was typed. It switches the buttons off again until the Get reply.
+            RefreshContent();
         }
 
         private void _btnPortRefresh_Click(object sender, EventArgs e)
