@@ -391,6 +391,10 @@ namespace DRASAFEN.Tests
         Assert.Equal("ALMANAC", Cells(form, 0)[0]);
         Assert.Empty(Ui.Answering("OK", add.PerformClick));
         Assert.Equal(17, logs.RowCount);
+        // With no group selected there is nothing to add to.
+        Ui.Find<DataGridView>(form, "_dgvGroups").ClearSelection();
+        add.PerformClick();
+        Assert.False(add.Enabled);
       });
     }
 
@@ -439,7 +443,7 @@ namespace DRASAFEN.Tests
     public void FastRawAndPvtLogsAreLimited()
     {
       string raw = Log("RAWMEAS"), pvt = Log("PVTSOL", "ONTIME", "0.02", "COM2");
-      Start(Group("NO", raw + pvt) + Group("YES", raw + pvt) + Group("PVT", Log("RAWMEAS", "ONTIME", "1", "COM1", "BINARY") + Log("PVTSOL", "ONTIME", "0.04", "COM2")));
+      Start(Group("NO", raw + pvt) + Group("YES", raw + pvt) + Group("PVT", Log("RAWMEAS", "ONTIME", "1", "COM1", "BINARY") + Log("PVTSOL", "ONTIME", "0.04", "COM2") + Log("PVTSOL", "ONCHANGED", "", "COM3")));
       Ui.Run(() =>
       {
         GroupsForm form = Show(new GroupsForm("", "COM1", false));
@@ -451,6 +455,7 @@ namespace DRASAFEN.Tests
         Select(form, "_dgvGroups", 2);
         Assert.Equal(new[] { L(form, "MB_PvtRawRate20Hz_Message") }, Set(form, "_cmbLogPeriod", "0.01"));
         Assert.Equal("0.05", Cells(form, 1)[4]);
+        Assert.Equal("", Cells(form, 2)[4]);
         Ui.Find<Button>(form, "_btnOK").PerformClick();
         Assert.Equal("0.01 0.05", LogsSaved(2)[0].Get("period") + " " + LogsSaved(2)[1].Get("period"));
       });

@@ -203,8 +203,8 @@ namespace DRASAFEN.Dialogs.Options
 
             foreach (XmlObject configuration in _configurations)
             {
-                // If it doesn't exist, we dont care
-                if (!configuration.Exists("name")) continue;
+                // One stored without a name gets an empty one, so that row i stays configuration i.
+                if (!configuration.Exists("name")) configuration.Set("name", "");
 
                 _dgvConfigurations.Rows.Add(configuration.Get("name"));
             }
@@ -522,7 +522,7 @@ namespace DRASAFEN.Dialogs.Options
             oFileDialog.Filter = "GPS files (*.gps)|*.gps|All files (*.*)|*.*";
             if (_txtPlaybackFile.Text.Length > 0)
             {
-                oFileDialog.InitialDirectory = _txtPlaybackFile.Text;
+                oFileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(_txtPlaybackFile.Text);
             }
             else
             {

@@ -65,6 +65,7 @@ namespace DRASAFEN.Dialogs.Options {
 
 			pen1.Dispose();
 			pen2.Dispose();
+			format.Dispose();
 		}
 
 		protected override void Dispose(bool disposing) {

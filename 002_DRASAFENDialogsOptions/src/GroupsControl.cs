@@ -321,7 +321,7 @@ namespace DRASAFEN.Dialogs.Options
             UpdateData();
             _ignoreSelectionChange = false;
 
-            if (_position > 0)
+            if (_position >= 0)
             {
                 _dgvGroups.CurrentCell = _dgvGroups.Rows[_position].Cells[0]; // Invoke: _dgvGroups_SelectionChanged
             }

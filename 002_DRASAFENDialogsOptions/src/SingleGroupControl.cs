@@ -304,14 +304,16 @@ namespace DRASAFEN.Dialogs.Options
             _dgvLogs.Rows.Clear();
             _dgvInterfaces.Rows.Clear();
             _dgvPorts.Rows.Clear();
-            // With no group, the grids are left empty and log editing is disabled.
+            // With no group, the grids are left empty and log adding and editing are disabled.
             if (_groupPosition == -1)
             {
+                _btnAddLog.Enabled = false;
                 _btnRemoveLog.Enabled = false;
                 _panelLogDetails.Enabled = false;
                 return;
             }   
 
+            _btnAddLog.Enabled = true;
             // Removing and editing need at least one log.
             _btnRemoveLog.Enabled = ((XmlGroup)_groups[_groupPosition]).Logs.Count > 0;
             _panelLogDetails.Enabled = ((XmlGroup)_groups[_groupPosition]).Logs.Count > 0;
@@ -1544,9 +1546,9 @@ namespace DRASAFEN.Dialogs.Options
             foreach (DataGridViewRow otherRow in _dgvLogs.Rows)
             {
                 // Yes raises every PVT log faster than 0.05 s to 0.05 s. Example: RAW at 0.01 s
-                // with PVT at 0.02 s leaves PVT at 0.05 s.
+                // with PVT at 0.02 s leaves PVT at 0.05 s. A PVT log with no period is skipped.
                 string otherName = ((string)otherRow.Cells["logName"].Value);
-                if (_logRules._IsPVTLog(otherName))
+                if (_logRules._IsPVTLog(otherName) && "" != (string)otherRow.Cells["logPeriod"].Value)
                 {
                     double d = Convert.ToDouble(otherRow.Cells["logPeriod"].Value);
                     if (iRate <= _period_100Hz && d < _period_20Hz)

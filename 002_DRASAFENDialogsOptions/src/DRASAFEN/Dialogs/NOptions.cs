@@ -36,6 +36,7 @@ namespace DRASAFEN.Dialogs
         {
             Options.OptionsForm optionsForm = new Options.OptionsForm( mainTab, subTab, targetItem, _portList );
             System.Windows.Forms.DialogResult res = optionsForm.ShowDialog();
+            optionsForm.Dispose();
             return ( res == System.Windows.Forms.DialogResult.OK );
         }
 
