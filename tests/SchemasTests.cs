@@ -34,6 +34,9 @@ namespace DRASAFEN.Tests
       Assert.Equal(new[] { "CONFIG", "CONFIG3" }, new[] { reloaded.Configurations[0].Get("name"), reloaded.Configurations[1].Get("name") });
       Assert.Equal("115200", reloaded.Configurations[0].Get("baudRate"));
       Assert.Equal(2, reloaded.Groups.Count);
+      Assert.Equal(DRASAFENOptions.ErrorType.eNoError, reloaded.Load());
+      Assert.Equal(2, reloaded.Configurations.Count);
+      Assert.Equal(2, reloaded.Groups.Count);
       XmlGroup copy = (XmlGroup)reloaded.Groups[1];
       Assert.Equal("GROUP2", copy.Get("name"));
       Assert.Equal("ALMANAC", copy.Logs[0].Get("name"));
@@ -44,13 +47,17 @@ namespace DRASAFEN.Tests
     public void OptionsReportBrokenAndMissingFiles()
     {
       string folder = SharedFolder.Reset();
-      File.WriteAllText(folder + "options.xml", "<drasafen xmlns=\"welterex:drasafen\"><options><preferences><language>german</language></preferences><group/></options></drasafen>");
+      File.WriteAllText(folder + "options.xml", "<drasafen xmlns=\"welterex:drasafen\"><options><preferences><!-- one --><language>german</language><!-- two --></preferences><group/></options></drasafen>");
       DRASAFENOptions broken = new DRASAFENOptions();
       Assert.Equal(DRASAFENOptions.ErrorType.eInvalidXml, broken.GetLastError());
       Assert.Equal("german", broken.Preferences.Get("language"));
+      Assert.False(broken.Preferences.Exists("#comment"));
 
       File.Delete(folder + "options.xml");
-      Assert.Equal(DRASAFENOptions.ErrorType.eFileNotFound, new DRASAFENOptions().GetLastError());
+      DRASAFENOptions missing = new DRASAFENOptions();
+      Assert.Equal(DRASAFENOptions.ErrorType.eFileNotFound, missing.GetLastError());
+      Assert.Equal(DRASAFENOptions.ErrorType.eNoError, missing.Save());
+      Assert.Equal(DRASAFENOptions.ErrorType.eNoError, new DRASAFENOptions().GetLastError());
     }
 
     [Fact]
@@ -97,6 +104,7 @@ namespace DRASAFEN.Tests
 
       LogRules other = new LogRules();
       Assert.Equal(LogRules.ErrorType.eInvalidXml, other.LoadFromString("<drasafen xmlns=\"welterex:drasafen\"><loglist><Log Name=\"X\" RawPvtMaxRate=\"fast\"/></loglist></drasafen>"));
+      Assert.Equal(LogRules.ErrorType.eInvalidXml, other.LoadFromString("<drasafen xmlns=\"welterex:drasafen\"><loglist>"));
       Assert.Equal(2, other.Rules.Count);
     }
 
@@ -130,13 +138,16 @@ namespace DRASAFEN.Tests
       XmlMessage msg = message.Message;
       Assert.Equal("reply", msg.Get("name"));
       Assert.Equal("DL-1", msg.Info[0].Get("label"));
-      Assert.Equal("ON", msg.Params.GetItem("value"));
+      Assert.Equal("ON", msg.Params.GetItem("state"));
       Assert.Equal(2, msg.Files.Count);
       Assert.True(msg.FileInfo.GetBoolean("almanac"));
       Assert.Equal("G1", msg.Groups[0].Get("name"));
       Assert.Equal("COM1", ((XmlGroup)msg.Groups[0]).Ports[0].Get("name"));
       // The group's own log is found by the depth-first walk too.
       Assert.Equal(new[] { "ALMANAC", "RAWMEAS" }, msg.LogList.ConvertAll(l => l.Get("name")).ToArray());
+      // A message element without attributes may hold several params.
+      XmlParams unnamed = new DLOperation("<drasafen xmlns=\"welterex:drasafen\"><msg><param name=\"state\" value=\"OFF\"/><param name=\"reportHW\" value=\"1\"/></msg></drasafen>").Message.Params;
+      Assert.Equal("OFF 1", unnamed.GetItem("state") + " " + unnamed.GetItem("reportHW"));
     }
 
     [Fact]

@@ -30,8 +30,8 @@ namespace DRASAFEN.Schemas
     }
 
     /// <summary>
-    /// Validation results are ignored here, so an invalid file is still parsed and eNoError
-    /// returned.
+    /// Validation results are ignored here, so a well-formed file that breaks the schema is still
+    /// parsed and eNoError returned.
     /// </summary>
     public ErrorType LoadFromFile()
     {
@@ -40,8 +40,19 @@ namespace DRASAFEN.Schemas
       {
         XmlDocument doc = new XmlDocument();
         doc.XmlResolver = null;
-        // Malformed XML throws here rather than returning eInvalidXml.
-        doc.Load(filePath);
+        // A file that can't be read or parsed is reported, so InitLoglist falls back.
+        try
+        {
+          doc.Load(filePath);
+        }
+        catch (XmlException)
+        {
+          return ErrorType.eInvalidXml;
+        }
+        catch (Exception)
+        {
+          return ErrorType.eLastError;
+        }
 
         SchemasManager _schemaman = new SchemasManager();
         _schemaman.ValidateXml( doc.InnerXml);

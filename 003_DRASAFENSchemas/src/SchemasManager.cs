@@ -74,10 +74,18 @@ namespace DRASAFEN.Schemas
       _settings.Schemas.Add(_schemaSet);
 
       // Empty input is reported invalid without parsing, and no status code or message is set.
+      // Text that is not well-formed is reported invalid too.
       if (xmlContent.Length > 0)
       {
         _reader = XmlReader.Create(new StringReader(xmlContent), _settings);
-        while (_reader.Read()) ;
+        try
+        {
+          while (_reader.Read()) ;
+        }
+        catch (XmlException)
+        {
+          _isXmlValid = false;
+        }
         if (_reader != null)
           _reader.Close();
       }

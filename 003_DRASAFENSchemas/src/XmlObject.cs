@@ -299,8 +299,8 @@ namespace DRASAFEN.Schemas
       while (_node != null)
       {
         // Each child element with text becomes a key/value; empty children are kept only when the
-        // parent has no attributes.
-        if (parent.NodeType == XmlNodeType.Element)
+        // parent has no attributes. Comments and other non-element children are skipped.
+        if (_node.NodeType == XmlNodeType.Element)
         {
           _element = _node.Name;
           _child = _node.FirstChild;
@@ -311,13 +311,13 @@ namespace DRASAFEN.Schemas
             {
               _text = (XmlText)_child;
               _value = _text.Value;
-              // A child element name repeated under one parent makes Add throw.
-              _items.Add(_element, _value);
+              // A child element name repeated under one parent keeps the last value.
+              _items[_element] = _value;
             }
           }
           else if (parent.Attributes.Count == 0)
           {
-            _items.Add(_element, _value);
+            _items[_element] = _value;
           }
         }
         _node = _node.NextSibling;

@@ -28,7 +28,7 @@ namespace DRASAFEN.Schemas {
             return _errorCode;
         }
 
-        XmlObject _preferences;
+        XmlObject _preferences = new XmlObject("preferences", XmlObject.XmlObjectType.eElements);
         public XmlObject Preferences {
             get { return _preferences; }
         }
@@ -84,7 +84,8 @@ namespace DRASAFEN.Schemas {
                 schemasManager.ValidateXml(doc.InnerXml);
  
                 // The walk starts at the document node, so the matching elements are found at any
-                // depth.
+                // depth. What an earlier load read is cleared first.
+                Clear();
                 Parse(doc);
 
                 Logging.logThis("finished to parse " + filePath, System.Diagnostics.EventLogEntryType.Information);
@@ -291,12 +292,10 @@ namespace DRASAFEN.Schemas {
             while (child != null) {
               // Get the group attribute
               XmlAttributeCollection attrs = child.Attributes;
-              // Triggers with no attributes are filed under the empty-string group key.
+              // Triggers with no group attribute are filed under the empty-string group key.
               string grp = "";
-              if (attrs != null && attrs.Count > 0)
+              if (attrs != null && attrs["group"] != null)
               {
-                  // If a trigger has attributes but none is named "group", the indexer returns
-                  // null and reading Value throws.
                   grp = attrs["group"].Value;
               }
               // Parse

@@ -32,15 +32,15 @@ namespace DRASAFEN.Schemas
     }
 
     /// <summary>
-    /// Searches by key, not by the "name" attribute, and returns an empty string when no item has
-    /// that key.
+    /// Returns the value of the first item whose "name" is the one given, or an empty string when
+    /// no item has that name.
     /// </summary>
     public string GetItem(string name)
     {
       foreach (XmlObject _item in this)
       {
-        if (_item.Exists(name))
-          return _item.Get(name);
+        if (_item.Get("name") == name)
+          return _item.Get("value");
       }
       return "";
     }
