@@ -100,14 +100,6 @@ namespace DRASAFENHost
       }
     }
 
-    private static string _Param(XmlCommand command, string name)
-    {
-      foreach (XmlObject param in command.Params)
-        if (param.Get("name") == name)
-          return param.Get("value");
-      return "";
-    }
-
     private string _Answer(XmlCommand command)
     {
       string name = command.Get("name");
@@ -169,7 +161,7 @@ namespace DRASAFENHost
           break;
         case "clearDLGroups": device.Groups.RemoveAll(g => true); break;
         case "resetDLGroups": device.Groups = device.Section("groups").Groups; break;
-        case "activateDLGroup": device.Attributes.Set("activeGroup", _Param(command, "groupName")); break;
+        case "activateDLGroup": device.Attributes.Set("activeGroup", command.Params.GetItem("groupName")); break;
         case "getLogList": lists.Add(device.Logs); break;
         case "getPortSettings": lists.Add(device.Ports); break;
         case "setPortSettings":
@@ -188,7 +180,7 @@ namespace DRASAFENHost
         case "resetDLPorts": device.Ports = device.Section("ports").Ports; break;
         case "getDLFileList": lists.Add(device.Files); break;
         case "getDLFileInfo":
-          XmlObject file = _File(device, _Param(command, "value"));
+          XmlObject file = _File(device, command.Params.GetItem("value"));
           if (file != null)
           {
             XmlItemList fileInfo = new XmlItemList();
@@ -205,17 +197,17 @@ namespace DRASAFENHost
           foreach (XmlObject f in device.Files)
           {
             string filename = f.Get("filename");
-            if (Path.GetFileNameWithoutExtension(filename) == _Param(command, "oldName"))
-              f.Set("filename", _Param(command, "newName") + Path.GetExtension(filename));
+            if (Path.GetFileNameWithoutExtension(filename) == command.Params.GetItem("oldName"))
+              f.Set("filename", command.Params.GetItem("newName") + Path.GetExtension(filename));
           }
           break;
         case "doCFCardFormat":
         case "doSDCardFormat": device.Files.RemoveAll(f => true); break;
         case "downloadDLFile":
-          XmlObject download = _File(device, _Param(command, "filename"));
+          XmlObject download = _File(device, command.Params.GetItem("filename"));
           if (download != null)
           {
-            string path = Path.Combine(_Param(command, "localFolder"), download.Get("filename"));
+            string path = Path.Combine(command.Params.GetItem("localFolder"), download.Get("filename"));
             File.WriteAllBytes(path, new byte[Math.Max(0, download.GetInt32("sizeBytes"))]);
             Console.WriteLine("   wrote " + path);
           }
