@@ -1060,11 +1060,11 @@ namespace DRASAFEN.Dialogs.DLExplorer
                     WINDOWPLACEMENT placement = new WINDOWPLACEMENT();
                     GetWindowPlacement(_parentPtr, out placement);
                     // In Win32 a showCmd of 1 is SW_SHOWNORMAL. Integer division is used, and each
-                    // coordinate is clamped at 0. For example, a Width of 1280, a form width of
+                    // coordinate is clamped at 0. For example, a Right of 1280, a form width of
                     // 800 and a Left of 100 give 640 - 400 - 50 = 190.
                     if (placement.showCmd == 1)
                     {
-                        this.Location = new Point(Math.Max(0, placement.normalPosition.Width / 2 - this.Width / 2 - placement.normalPosition.Left / 2), Math.Max(0, placement.normalPosition.Height / 2 - this.Height / 2 - placement.normalPosition.Top / 2));
+                        this.Location = new Point(Math.Max(0, placement.normalPosition.Right / 2 - this.Width / 2 - placement.normalPosition.Left / 2), Math.Max(0, placement.normalPosition.Bottom / 2 - this.Height / 2 - placement.normalPosition.Top / 2));
                     }
                     else
                     {

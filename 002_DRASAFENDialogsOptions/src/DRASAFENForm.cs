@@ -8,12 +8,12 @@ namespace DRASAFEN.Dialogs.Options
 {
     [Serializable, StructLayout( LayoutKind.Sequential)]
     public struct RECT {
-        public int Left, Top, Width, Height;
-        public RECT(int left, int top, int width, int height) {
+        public int Left, Top, Right, Bottom;
+        public RECT(int left, int top, int right, int bottom) {
             this.Left = left;
             this.Top = top;
-            this.Width = width;
-            this.Height = height;
+            this.Right = right;
+            this.Bottom = bottom;
         }
     }
 
