@@ -224,9 +224,6 @@ namespace DRASAFEN.Dialogs.DLExplorer
             // Header keys follow the column index: "_dgvCFCardStatusCol0", "_dgvCFCardStatusCol1".
             for (int index = 0; index < _dgvCFCardStatus.Columns.Count; index++)
                 _dgvCFCardStatus.Columns[index].HeaderText = _mainForm.Language.GetString("_dgvCFCardStatusCol" + index);
-
-            _btnCFCardRefresh.Text = _mainForm.Language.GetString(_btnCFCardRefresh.Name);
-            _btnCFCardCopyToClipboard.Text = _mainForm.Language.GetString(_btnCFCardCopyToClipboard.Name);
         }
 
         /// <summary>
@@ -247,18 +244,18 @@ namespace DRASAFEN.Dialogs.DLExplorer
             // the previous ones.
             _cmbStatusCategory.Items.Clear();
 
-            string port = _mainForm.GetCurrentDevice();
+            string device = _mainForm.GetCurrentDevice();
 
             // SPANSE devices get the SD card command. Both replies are handled the same way.
             if (_mainForm.IsCurrentDeviceSPANSE())
             {
-                GetSDCardStatusCommand sdCardstatus = new GetSDCardStatusCommand( port );
+                GetSDCardStatusCommand sdCardstatus = new GetSDCardStatusCommand( device );
                 sdCardstatus.RaiseCommandEvent += _OnGetSDCardStatusMessage;
                 sdCardstatus.Send();
             }
             else
             {
-                GetCFCardStatusCommand cfCardstatus = new GetCFCardStatusCommand( port );
+                GetCFCardStatusCommand cfCardstatus = new GetCFCardStatusCommand( device );
                 cfCardstatus.RaiseCommandEvent += _OnGetCFCardStatusMessage;
                 cfCardstatus.Send();
             }

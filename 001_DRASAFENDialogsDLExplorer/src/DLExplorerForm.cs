@@ -443,7 +443,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
             {
                 return "";
             }
-            return (string)_devices[_lstDevices.SelectedIndex].Get("label");
+            return _devices[_lstDevices.SelectedIndex].Get("label");
         }
         public bool IsCurrentDeviceRawPvt()
         {
@@ -462,7 +462,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 return false; // just in case
             }
             // The category must equal "spanse" exactly, including case.
-            return System.Convert.ToBoolean(_devices[_lstDevices.SelectedIndex].Get("category").Equals("spanse"));
+            return _devices[_lstDevices.SelectedIndex].Get("category").Equals("spanse");
         }
         private void _DLExplorerForm_Load(object sender, System.EventArgs e)
         {
@@ -493,8 +493,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 {
                     foreach (XmlObject device in _devices)
                     {
-                        string label = Convert.ToString(device.Get("label"));
-                        string category = Convert.ToString(device.Get("category"));
+                        string label = device.Get("label");
+                        string category = device.Get("category");
                         bool isRawPvt = Convert.ToBoolean(device.Get("rawpvt"));
                         System.Drawing.Image image = null;
                         // Any category other than "config" or "spanse" gets the scan image.
@@ -1074,8 +1074,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
                         // 2480. If no screen contains that corner, Location is left unchanged.
                         Screen[] screens = Screen.AllScreens;
                         // GetUpperBound(0) is the last index, so the loop below uses <=.
-                        int iCount = screens.GetUpperBound(0);
-                        for (int i = 0; i <= iCount; i++)
+                        int lastIndex = screens.GetUpperBound(0);
+                        for (int i = 0; i <= lastIndex; i++)
                         {
                             Rectangle rect = screens[i].WorkingArea;
                             if (rect.Contains(new Point(placement.normalPosition.Left, placement.normalPosition.Top)))

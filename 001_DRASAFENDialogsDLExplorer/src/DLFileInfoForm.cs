@@ -431,12 +431,12 @@ namespace DRASAFEN.Dialogs.DLExplorer
           int startWeek = fileInfo.GetInt32("startGPSWeek");
           // Integer division drops the milliseconds, e.g. 345678999 ms becomes 345678 s, for the
           // text; the local date gets the milliseconds, which GPSToLocalDateTime turns to seconds.
-          int startMSec = fileInfo.GetInt32("startGPSmSec") / 1000;
-          string startGPSTime = "(Week " + startWeek + ", Seconds " + startMSec + ")";
+          int startSeconds = fileInfo.GetInt32("startGPSmSec") / 1000;
+          string startGPSTime = "(Week " + startWeek + ", Seconds " + startSeconds + ")";
 
           int endWeek = fileInfo.GetInt32("endGPSWeek");
-          int endMSec = fileInfo.GetInt32("endGPSmSec") / 1000;
-          string endGPSTime = "(Week " + fileInfo.Get("endGPSWeek") + ", Seconds " + endMSec + ")";
+          int endSeconds = fileInfo.GetInt32("endGPSmSec") / 1000;
+          string endGPSTime = "(Week " + fileInfo.Get("endGPSWeek") + ", Seconds " + endSeconds + ")";
 
           DateTime startDate = DLFileUtils.GPSToLocalDateTime(startWeek, fileInfo.GetInt32("startGPSmSec"));
           String sDate = startDate.ToString();

@@ -62,8 +62,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
 
             // The fields are read as UTC. Out-of-range parts make the DateTime constructor throw
             // ArgumentOutOfRangeException.
-            var localTime = new DateTime(year, month, day, hour, minu, sec, DateTimeKind.Utc);
-            return localTime.ToLocalTime().ToString();
+            var utcTime = new DateTime(year, month, day, hour, minu, sec, DateTimeKind.Utc);
+            return utcTime.ToLocalTime().ToString();
         }
     }
 }

@@ -35,7 +35,6 @@ namespace DRASAFEN.Dialogs.DLExplorer
             _lblFlightRecTitle.Text = _mainForm.Language.GetString(_lblFlightRecTitle.Name);
             _lblFlightRecStatus.Text = _mainForm.Language.GetString(_lblFlightRecStatus.Name);
             _lblFlightRecReportingOptions.Text = _mainForm.Language.GetString(_lblFlightRecReportingOptions.Name);
-            _lblFlightRecStatus.Text = _mainForm.Language.GetString(_lblFlightRecStatus.Name);
 
             _cbFlightRecReportHW.Text = _mainForm.Language.GetString(_cbFlightRecReportHW.Name);
             _cbFlightRecReportTracking.Text = _mainForm.Language.GetString(_cbFlightRecReportTracking.Name);

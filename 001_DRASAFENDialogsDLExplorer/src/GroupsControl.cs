@@ -21,7 +21,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
         /// <summary>
         /// Indexed in step with _lbLocalGroups items.
         /// </summary>
-        private XmlGroups _localGoups;
+        private XmlGroups _localGroups;
         /// <summary>
         /// Indexed in step with _dgvDLGroups rows. It is null until the first logger reply.
         /// </summary>
@@ -115,9 +115,9 @@ namespace DRASAFEN.Dialogs.DLExplorer
             _mainForm.SetCulture();
             _mainForm.UpdateUI();
             DRASAFENOptions userOptions = new DRASAFENOptions();
-            // _localGoups keeps the same order as the list box, so a selected list index selects
+            // _localGroups keeps the same order as the list box, so a selected list index selects
             // the matching group on upload.
-            _localGoups = userOptions.Groups;
+            _localGroups = userOptions.Groups;
             _lbLocalGroups.Items.Clear();
 
             if (userOptions.Groups.Count > 0)
@@ -279,7 +279,7 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 XmlGroups xmlGroups = addDLGroupCommand.Operation.Command.Groups;
                 foreach(int index in _lbLocalGroups.SelectedIndices)
                 {
-                    XmlGroup localGroup = (XmlGroup) _localGoups[index];
+                    XmlGroup localGroup = (XmlGroup) _localGroups[index];
                     // Check DL Group for RAWPVT
                     if (!_mainForm.IsCurrentDeviceRawPvt() && HasRawPvt(localGroup))
                     {
@@ -721,8 +721,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 else
                 {
                     _mainForm.StartProgress();
-                    string name = _mainForm.GetCurrentDevice();
-                    GetLogListCommand getLogListCommand = new GetLogListCommand(name);
+                    string deviceName = _mainForm.GetCurrentDevice();
+                    GetLogListCommand getLogListCommand = new GetLogListCommand(deviceName);
                     getLogListCommand.RaiseCommandEvent += _OnGetLogListMessage;
                     getLogListCommand.Send();
                 }
@@ -881,9 +881,8 @@ namespace DRASAFEN.Dialogs.DLExplorer
             if (_dgvDLGroups.SelectedRows.Count != 1)
                 return;
 
-            // Cell 1 is the name column. The edit is committed or rejected in
-            // _dgvDLGroups_CellValidating.
-            _dgvDLGroups.CurrentCell = _dgvDLGroups.SelectedRows[0].Cells[1];
+            // The edit is committed or rejected in _dgvDLGroups_CellValidating.
+            _dgvDLGroups.CurrentCell = _dgvDLGroups.SelectedRows[0].Cells["groupName"];
             _dgvDLGroups.BeginEdit(true);
         }
 

@@ -117,11 +117,11 @@ namespace DRASAFEN.Dialogs.DLExplorer
 			{
 				// Any open file disables delete, delete-all, download and format together. Rename
 				// is not touched here because UpdateUI hides it on these units.
-				Boolean isCFCardLoggingFilesOpen = (_openedFiles.Count == 0);
-				_btnLogsDeleteAll.Enabled = isCFCardLoggingFilesOpen;
-				_btnLogsDelete.Enabled = isCFCardLoggingFilesOpen;
-				_btnLogsDownload.Enabled = isCFCardLoggingFilesOpen;
-                _btnSDCardFormat.Enabled = isCFCardLoggingFilesOpen;
+				Boolean noFilesOpen = (_openedFiles.Count == 0);
+				_btnLogsDeleteAll.Enabled = noFilesOpen;
+				_btnLogsDelete.Enabled = noFilesOpen;
+				_btnLogsDownload.Enabled = noFilesOpen;
+                _btnSDCardFormat.Enabled = noFilesOpen;
 			}
 			else
 			{
@@ -198,7 +198,6 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 }
                 catch (Exception)
                 {
-                    _txtLogsLocalFolder.Text =
                     _txtLogsLocalFolder.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 }
 
@@ -773,7 +772,6 @@ namespace DRASAFEN.Dialogs.DLExplorer
                 String _body = _mainForm.Language.GetString("MB_InvalidLocalFolder_Message");
                 MessageBox.Show(_body, _header, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                _txtLogsLocalFolder.Text =
                 _txtLogsLocalFolder.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
@@ -850,11 +848,11 @@ namespace DRASAFEN.Dialogs.DLExplorer
                     DialogResult.Yes)
                 {
                     _CommandButtonsState(false);
-                    DoSDCardFormatCommand ccfCommand =
+                    DoSDCardFormatCommand sdFormatCommand =
                         new DoSDCardFormatCommand(_mainForm.GetCurrentDevice());
-                    ccfCommand.RaiseCommandEvent += new EventHandler<CommandEventArgs>(
+                    sdFormatCommand.RaiseCommandEvent += new EventHandler<CommandEventArgs>(
                         _OnDoSDCardFormatMessage);
-                    ccfCommand.Send();
+                    sdFormatCommand.Send();
                 }
             }
         }

@@ -346,14 +346,12 @@ namespace DRASAFEN.Dialogs.DLExplorer
 
         private void _btnPortFactoryReset_Click(object sender, EventArgs e)
         {
-            // The names are swapped: "text" holds the title and goes to the caption argument, and
-            // "caption" holds the message body.
-            string text = _mainForm.Language.GetString("MB_FactoryResetPorts_Title");
-            string caption = _mainForm.Language.GetString("MB_FactoryResetPorts_Message");
+            string title = _mainForm.Language.GetString("MB_FactoryResetPorts_Title");
+            string message = _mainForm.Language.GetString("MB_FactoryResetPorts_Message");
 
             if (DialogResult.No ==
-                MessageBox.Show(caption,
-                                text,
+                MessageBox.Show(message,
+                                title,
                                 MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question))
             {
