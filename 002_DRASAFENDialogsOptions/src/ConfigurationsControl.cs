@@ -27,14 +27,11 @@ namespace DRASAFEN.Dialogs.Options
                 }
             }
             // if there are no COM ports available throw exception
-            string message;
-
             // The caller must handle this exception, because the page cannot work without a serial
             // port.
             if (_cmbPCPort.Items.Count == 0)
             {
-                message = _mainForm.Language.GetString("Exc_NoComPort_Message");
-                throw new Exception(message);
+                throw new Exception(_mainForm.Language.GetString("Exc_NoComPort_Message"));
             }
 
             // fill configuration panel with values
@@ -357,9 +354,9 @@ namespace DRASAFEN.Dialogs.Options
             // writes it.
             if (_dgvConfigurations.CurrentCell != null)
             {
-                bool validate = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
+                bool nameValidated = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
 
-                if (!validate)
+                if (!nameValidated)
                 {
                     return;
                 }
@@ -389,9 +386,9 @@ namespace DRASAFEN.Dialogs.Options
             // writes it.
             if (_dgvConfigurations.CurrentCell != null)
             {
-                bool validate = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
+                bool nameValidated = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
 
-                if (!validate)
+                if (!nameValidated)
                 {
                     return;
                 }
@@ -430,9 +427,9 @@ namespace DRASAFEN.Dialogs.Options
             {
                 // A pending edit with a duplicate or invalid name is rejected first, so SaveData
                 // never writes it.
-                bool validate = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
+                bool nameValidated = this._ValidateConfigName(_dgvConfigurations.CurrentCell.RowIndex);
 
-                if (!validate)
+                if (!nameValidated)
                 {
                     return;
                 }

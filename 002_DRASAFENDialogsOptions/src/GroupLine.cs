@@ -39,8 +39,8 @@ namespace DRASAFEN.Dialogs.Options {
 				ControlPaint.DrawStringDisabled(pe.Graphics, this.Text, this.Font, this.BackColor, this.ClientRectangle, format);
 
 			// Create the pens to draw the border
-		   Pen pen1 = new Pen(ControlPaint.LightLight(this.BackColor), SystemInformation.BorderSize.Height);
-			Pen pen2 = new Pen(ControlPaint.Dark(this.BackColor), SystemInformation.BorderSize.Height);
+		   Pen lightPen = new Pen(ControlPaint.LightLight(this.BackColor), SystemInformation.BorderSize.Height);
+			Pen darkPen = new Pen(ControlPaint.Dark(this.BackColor), SystemInformation.BorderSize.Height);
 
 			// Draw the dividing line (DISREGARDS border style)
 			Point startDash = new Point(this.ClientRectangle.Left, this.ClientRectangle.Top + (int)(this.Font.Height / 2.0f));
@@ -54,17 +54,17 @@ namespace DRASAFEN.Dialogs.Options {
 			// Flat style draws only the dark line; otherwise a light line is drawn half a border
 			// height below to give an etched look.
 			if (this.FlatStyle == FlatStyle.Flat) {
-				pe.Graphics.DrawLine(pen2, startDash, endDash);
+				pe.Graphics.DrawLine(darkPen, startDash, endDash);
 			}
 			else {
-				pe.Graphics.DrawLine(pen2, startDash, endDash);
+				pe.Graphics.DrawLine(darkPen, startDash, endDash);
 				startDash.Offset(0, (int)Math.Ceiling(SystemInformation.BorderSize.Height / 2.0f));
 				endDash.Offset(0, (int)Math.Ceiling(SystemInformation.BorderSize.Height / 2.0f));
-				pe.Graphics.DrawLine(pen1, startDash, endDash);
+				pe.Graphics.DrawLine(lightPen, startDash, endDash);
 			}
 
-			pen1.Dispose();
-			pen2.Dispose();
+			lightPen.Dispose();
+			darkPen.Dispose();
 			format.Dispose();
 		}
 

@@ -372,9 +372,9 @@ namespace DRASAFEN.Dialogs.Options
             // Site Tab
             {
                 // Get data from the configuration file
-                string locAutoLo        = ((XmlGroup)_groups[_groupPosition]).Get(_cbAutoLogSite.Tag);
+                string locAutoLog       = ((XmlGroup)_groups[_groupPosition]).Get(_cbAutoLogSite.Tag);
                 // Only "STATIC" checks the box; SaveData writes "KINEMATIC" otherwise.
-                _cbAutoLogSite.Checked     = (locAutoLo == "STATIC");
+                _cbAutoLogSite.Checked     = (locAutoLog == "STATIC");
             
                 // This must come before the site fields are loaded. Changing Checked fires
                 // _cbGroupIncludeSiteInfo_CheckedChanged, which clears those fields; in the
@@ -436,8 +436,8 @@ namespace DRASAFEN.Dialogs.Options
                 {
                     foreach (DataGridViewRow row in _dgvPorts.Rows)
                     {
-                        // Rows are matched by the name in the first column.
-                        if (row.Cells[0].Value.ToString() == "COM3")
+                        // Rows are matched by the name in the port column.
+                        if (row.Cells[(int)PortCol.ePort].Value.ToString() == "COM3")
                         {
                             row.ReadOnly = true;
                         }
@@ -731,8 +731,8 @@ namespace DRASAFEN.Dialogs.Options
                 // A group already over 15 rows cannot take an INS log. Example: with 16 rows,
                 // selecting an INS name is refused and the row is reloaded from the last saved
                 // state.
-                bool boTooManyInterfaceError = _logRules._IsINSLog(_cmbLogName.SelectedItem.ToString()) && (_dgvLogs.Rows.Count > _maxNumLogWithINS);
-                if (boTooManyInterfaceError) 
+                bool boTooManyLogsForINS = _logRules._IsINSLog(_cmbLogName.SelectedItem.ToString()) && (_dgvLogs.Rows.Count > _maxNumLogWithINS);
+                if (boTooManyLogsForINS) 
                 {
            
                     string title   = _mainForm.Language.GetString("MB_MaxLogsAllowedOnChange_Title");
@@ -895,14 +895,14 @@ namespace DRASAFEN.Dialogs.Options
             // Triggers come from the rule's valid list, or all six when it has none. Entries
             // invalid for this group name (compared ignoring case) or for every group (empty key)
             // are then removed. Upper-casing keeps adds and removes matching.
-            string s = (string)_cmbLogName.SelectedItem;
+            string logName = (string)_cmbLogName.SelectedItem;
            
             _cmbLogTrigger.Items.Clear();
     
    
             foreach (XmlLogRule lr in _logRules.Rules) 
             {
-                if (lr.Get("Name") == s) 
+                if (lr.Get("Name") == logName) 
                 {
                     // If there are specific valid possiblities, then ONLY populate the combo box with these; 
                     // otherwise, populate with the ALL POSSIBLE. 
@@ -929,9 +929,9 @@ namespace DRASAFEN.Dialogs.Options
                         {
                             if ((string.Compare(kvp.Key, ((XmlGroup)_groups[_groupPosition]).Get("name"), true) == 0) || (kvp.Key == ""))
                             {
-                                foreach (string s2 in kvp.Value) 
+                                foreach (string invalidTrigger in kvp.Value) 
                                 {
-                                    _cmbLogTrigger.Items.Remove(s2.ToUpper());
+                                    _cmbLogTrigger.Items.Remove(invalidTrigger.ToUpper());
                                 }
                             }
                         }
@@ -941,8 +941,8 @@ namespace DRASAFEN.Dialogs.Options
                     // the last one's settings win; if none match, the list stays empty.
                     if ((lr.DefaultTriggers != null) && (lr.DefaultTriggers.Exists("Name"))) 
                     {
-                        string defaultS = lr.DefaultTriggers.Get("Name");
-                        _cmbLogTrigger.SelectedItem = defaultS.ToUpper();
+                        string defaultTrigger = lr.DefaultTriggers.Get("Name");
+                        _cmbLogTrigger.SelectedItem = defaultTrigger.ToUpper();
                     }
                     else 
                     {
@@ -963,7 +963,7 @@ namespace DRASAFEN.Dialogs.Options
             string log_name = _cmbLogName.SelectedItem.ToString();
 
             // init period-set with defaults and reduce on project rules and selected logs
-            PeriodSetType p = PeriodSetType.ePeriodSet20Hz; 
+            PeriodSetType periodSet = PeriodSetType.ePeriodSet20Hz; 
             // A high-speed log gets the 100 Hz set (200 Hz for the two listed IMU types). It drops
             // to the 50 Hz set when an INS log already runs faster than 0.01 s, or is a high-speed
             // INS log on ONNEW/ONCHANGED.
@@ -973,26 +973,26 @@ namespace DRASAFEN.Dialogs.Options
                 {
                     if ((_GetIMUType() == (double)IMUType.CPT7_LN200) || (_GetIMUType() == (double)IMUType.CPT7_STIM300))
                     {
-                        p = PeriodSetType.ePeriodSet200Hz;
+                        periodSet = PeriodSetType.ePeriodSet200Hz;
                     }
                     else
                     {
-                        p = PeriodSetType.ePeriodSet100Hz;
+                        periodSet = PeriodSetType.ePeriodSet100Hz;
                     }
                 }
                 else
                 {
-                    p = PeriodSetType.ePeriodSet50Hz;
+                    periodSet = PeriodSetType.ePeriodSet50Hz;
                 }
             }
             else if (_HasINSLog() && (false == _logRules._IsINSLog(log_name))) 
             {
                 // limit to 5 Hz
-                p = PeriodSetType.ePeriodSet5Hz;
+                periodSet = PeriodSetType.ePeriodSet5Hz;
             }
             else
             {
-                p = PeriodSetType.ePeriodSet20Hz;
+                periodSet = PeriodSetType.ePeriodSet20Hz;
             }
 
             // With RAW/PVT enabled, a RAW or PVT log's own maximum rate of 100 or 50 replaces the
@@ -1004,11 +1004,11 @@ namespace DRASAFEN.Dialogs.Options
                     int iMaxRate = _logRules._GetRawPvtMaxRate(log_name);
                     if( 100 == iMaxRate )
                     {
-                        p = PeriodSetType.ePeriodSet100Hz;
+                        periodSet = PeriodSetType.ePeriodSet100Hz;
                     }
                     else if (50 == iMaxRate)
                     {
-                        p = PeriodSetType.ePeriodSet50Hz;
+                        periodSet = PeriodSetType.ePeriodSet50Hz;
                     }
                 }
                 else if (_logRules._IsPVTLog(log_name))
@@ -1016,29 +1016,29 @@ namespace DRASAFEN.Dialogs.Options
                     int iMaxRate = _logRules._GetRawPvtMaxRate(log_name);
                     if( 100 == iMaxRate )
                     {
-                        p = PeriodSetType.ePeriodSet100Hz;
+                        periodSet = PeriodSetType.ePeriodSet100Hz;
                     }
                     else if (50 == iMaxRate)
                     {
-                        p = PeriodSetType.ePeriodSet50Hz;
+                        periodSet = PeriodSetType.ePeriodSet50Hz;
                     }
 
                     // if any raw msg is 50Hz or faster, limit the rate to 20Hz
                     if (_HasRAWLogExceedOrEqualDataRate(_period_50Hz))
                     {
-                        p = PeriodSetType.ePeriodSet20Hz;
+                        periodSet = PeriodSetType.ePeriodSet20Hz;
                     }
 
                     // if any raw msg is 100Hz, limit the rate to 20Hz
                     if (_HasRAWLogExceedOrEqualDataRate(_period_100Hz))
                     {
-                        p = PeriodSetType.ePeriodSet20Hz;
+                        periodSet = PeriodSetType.ePeriodSet20Hz;
                     }
                 }
             }
 
             List<string> logicalPeriodSet = null; 
-            switch (p)
+            switch (periodSet)
             {
                 case PeriodSetType.ePeriodSet5Hz:    logicalPeriodSet = new List<string>(_periodSet5Hz); break;
                 case PeriodSetType.ePeriodSet20Hz:   logicalPeriodSet = new List<string>(_periodSet20Hz); break;
@@ -1502,9 +1502,9 @@ namespace DRASAFEN.Dialogs.Options
             {
                 return;
             }
-            double iRate = Convert.ToDouble(row.Cells["logPeriod"].Value);
+            double rawPeriod = Convert.ToDouble(row.Cells["logPeriod"].Value);
             // automagic 20Hz PVT feature works only for 50 / 100 Hz RawMeas posting
-            if (iRate > _period_50Hz)
+            if (rawPeriod > _period_50Hz)
             {
                 return;
             }
@@ -1513,13 +1513,13 @@ namespace DRASAFEN.Dialogs.Options
             string str_title = "";
             string str_message = "";
             // if any PVT is 100Hz, limit rate to 20Hz
-            if (iRate <= _period_100Hz && _HasPVTLogExceedDataRate(_period_20Hz))
+            if (rawPeriod <= _period_100Hz && _HasPVTLogExceedDataRate(_period_20Hz))
             {
                 str_title = _mainForm.Language.GetString("MB_PvtRawRate_Title");
                 str_message = _mainForm.Language.GetString("MB_PvtRawRate20Hz_Message");
                 // if any PVT is 50Hz, limit rate to 20Hz
             }
-            else if (iRate <= _period_50Hz && _HasPVTLogExceedDataRate(_period_20Hz))
+            else if (rawPeriod <= _period_50Hz && _HasPVTLogExceedDataRate(_period_20Hz))
             {
                 str_title = _mainForm.Language.GetString("MB_PvtRawRate_Title");
                 str_message = _mainForm.Language.GetString("MB_PvtRawRate20Hz_Message");
@@ -1536,8 +1536,8 @@ namespace DRASAFEN.Dialogs.Options
             if (dr == DialogResult.No)
             {
                 // No puts the RAW log back to 1 s and leaves the PVT logs alone.
-                row.Cells["logPeriod"].Value = Convert.ToString(1.0);
-                int newIndex = _cmbLogPeriod.FindStringExact(Convert.ToString(1.0));
+                row.Cells["logPeriod"].Value = Convert.ToString(_default_period);
+                int newIndex = _cmbLogPeriod.FindStringExact(Convert.ToString(_default_period));
                 _cmbLogPeriod.SelectedIndex = newIndex;
                 return;
             }
@@ -1551,11 +1551,11 @@ namespace DRASAFEN.Dialogs.Options
                 if (_logRules._IsPVTLog(otherName) && "" != (string)otherRow.Cells["logPeriod"].Value)
                 {
                     double d = Convert.ToDouble(otherRow.Cells["logPeriod"].Value);
-                    if (iRate <= _period_100Hz && d < _period_20Hz)
+                    if (rawPeriod <= _period_100Hz && d < _period_20Hz)
                     {
                         otherRow.Cells["logPeriod"].Value = Convert.ToString(_period_20Hz);
                     }
-                    else if (iRate <= _period_50Hz && d < _period_20Hz)
+                    else if (rawPeriod <= _period_50Hz && d < _period_20Hz)
                     {
                         otherRow.Cells["logPeriod"].Value = Convert.ToString(_period_20Hz);
                     }
@@ -1959,10 +1959,6 @@ namespace DRASAFEN.Dialogs.Options
                                 }
                             }
                         }
-                    }
-                    else if (("ONNEW" == t) || ("ONCHANGED" == t)) 
-                    {
-                        bool bLocIsHighSpeedLog = _logRules._IsHighSpeedLog((string)row.Cells["logName"].Value);
                     }
                 }
             }
