@@ -202,7 +202,7 @@ namespace DRASAFEN.Tests
         List<string> boxes = Answer(() => dl.Click("_btnGroupUpload"));
         Assert.Contains("FAST: " + dl.Text("MB_UploadGroupError_Message"), boxes);
         Assert.Empty(dl.Sent("addDLGroups"));
-        // The slip: every group button stayed disabled, Refresh included.
+        // Every group button comes back on, Refresh included.
         Assert.True(dl.Find<Button>("_btnGroupRefresh").Enabled);
         Assert.True(dl.Find<Button>("_btnGroupUpload").Enabled);
         Assert.True(dl.Find<Button>("_btnGroupDelete").Enabled);

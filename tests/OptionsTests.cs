@@ -85,7 +85,7 @@ namespace DRASAFEN.Tests
       return result;
     }
 
-    private static string L(Form form, string key)
+    private static string Text(Form form, string key)
     {
       return ((DRASAFENForm)form).Language.GetString(key);
     }
@@ -115,8 +115,8 @@ namespace DRASAFEN.Tests
     {
       string name = Names(form, grid)[row];
       foreach (string bad in new[] { "", "THIRTEEN_CHAR", "A-1" })
-        Assert.Equal(new[] { L(form, "MB_" + kind + "NotValid_Message") }, Rename(form, grid, row, bad));
-      Assert.Equal(new[] { L(form, "MB_" + kind + "AlreadyTaken_Message") }, Rename(form, grid, row, taken));
+        Assert.Equal(new[] { Text(form, "MB_" + kind + "NotValid_Message") }, Rename(form, grid, row, bad));
+      Assert.Equal(new[] { Text(form, "MB_" + kind + "AlreadyTaken_Message") }, Rename(form, grid, row, taken));
       Assert.Equal(name, Names(form, grid)[row]);
     }
 
@@ -381,13 +381,13 @@ namespace DRASAFEN.Tests
         GroupsForm form = Show(new GroupsForm("", "COM1", false));
         DataGridView logs = Ui.Find<DataGridView>(form, "_dgvLogs");
         Button add = Ui.Find<Button>(form, "_btnAddLog");
-        Assert.Equal(new[] { L(form, "MB_MaxLogsAllowed_Message") }, Ui.Answering("OK", add.PerformClick));
+        Assert.Equal(new[] { Text(form, "MB_MaxLogsAllowed_Message") }, Ui.Answering("OK", add.PerformClick));
         Assert.Equal(30, logs.RowCount);
         Select(form, "_dgvGroups", 1);
-        Assert.Equal(new[] { L(form, "MB_MaxLogsAllowed_Message") }, Ui.Answering("OK", add.PerformClick));
+        Assert.Equal(new[] { Text(form, "MB_MaxLogsAllowed_Message") }, Ui.Answering("OK", add.PerformClick));
         Assert.Equal(15, logs.RowCount);
         Select(form, "_dgvGroups", 2);
-        Assert.Equal(new[] { L(form, "MB_MaxLogsAllowedOnChange_Message") }, Set(form, "_cmbLogName", "INSATTITUDE", "OK"));
+        Assert.Equal(new[] { Text(form, "MB_MaxLogsAllowedOnChange_Message") }, Set(form, "_cmbLogName", "INSATTITUDE", "OK"));
         Assert.Equal("ALMANAC", Cells(form, 0)[0]);
         Assert.Empty(Ui.Answering("OK", add.PerformClick));
         Assert.Equal(17, logs.RowCount);
@@ -407,7 +407,7 @@ namespace DRASAFEN.Tests
         GroupsForm form = Show(new GroupsForm("", "COM1", false));
         Ui.Find<Button>(form, "_btnAddLog").PerformClick();
         Assert.Equal("ALMANAC|NO_PORTS|BINARY|ONCHANGED|", string.Join("|", Cells(form, 2)));
-        Assert.Equal(new[] { L(form, "MB_DoubleEntry_Message") }, Set(form, "_cmbLogFormat", "ASCII", "OK"));
+        Assert.Equal(new[] { Text(form, "MB_DoubleEntry_Message") }, Set(form, "_cmbLogFormat", "ASCII", "OK"));
         Assert.Equal("ALMANAC|NO_PORTS|BINARY|ONCHANGED|", string.Join("|", Cells(form, 2)));
         Ui.Find<Button>(form, "_btnOK").PerformClick();
         Assert.Equal("NO_PORTS BINARY", LogsSaved()[2].Get("port") + " " + LogsSaved()[2].Get("format"));
@@ -447,13 +447,13 @@ namespace DRASAFEN.Tests
       Ui.Run(() =>
       {
         GroupsForm form = Show(new GroupsForm("", "COM1", false));
-        Assert.Equal(new[] { L(form, "MB_PvtRawBinaryRate_Message"), L(form, "MB_PvtRawThrottleBack_Message") }, Set(form, "_cmbLogPeriod", "0.02", "No"));
+        Assert.Equal(new[] { Text(form, "MB_PvtRawBinaryRate_Message"), Text(form, "MB_PvtRawThrottleBack_Message") }, Set(form, "_cmbLogPeriod", "0.02", "No"));
         Assert.Equal("RAWMEAS|COM1|BINARY|ONTIME|0.05", string.Join("|", Cells(form, 0)));
         Select(form, "_dgvGroups", 1);
-        Assert.Equal(new[] { L(form, "MB_PvtRawBinaryRate_Message") }, Set(form, "_cmbLogPeriod", "0.02"));
+        Assert.Equal(new[] { Text(form, "MB_PvtRawBinaryRate_Message") }, Set(form, "_cmbLogPeriod", "0.02"));
         Assert.Equal("RAWMEAS|COM1|ASCII|ONTIME|0.05", string.Join("|", Cells(form, 0)));
         Select(form, "_dgvGroups", 2);
-        Assert.Equal(new[] { L(form, "MB_PvtRawRate20Hz_Message") }, Set(form, "_cmbLogPeriod", "0.01"));
+        Assert.Equal(new[] { Text(form, "MB_PvtRawRate20Hz_Message") }, Set(form, "_cmbLogPeriod", "0.01"));
         Assert.Equal("0.05", Cells(form, 1)[4]);
         Assert.Equal("", Cells(form, 2)[4]);
         Ui.Find<Button>(form, "_btnOK").PerformClick();
@@ -469,9 +469,9 @@ namespace DRASAFEN.Tests
       {
         GroupsForm form = Show(new GroupsForm("", "COM1", false));
         Select(form, "_dgvLogs", 1);
-        Assert.Equal(new[] { L(form, "MB_ReduceTo5Hz_Message") }, Set(form, "_cmbLogName", "INSATTITUDE", "No"));
+        Assert.Equal(new[] { Text(form, "MB_ReduceTo5Hz_Message") }, Set(form, "_cmbLogName", "INSATTITUDE", "No"));
         Assert.Equal("ALMANAC 0.05", Cells(form, 1)[0] + " " + Cells(form, 0)[4]);
-        Assert.Equal(new[] { L(form, "MB_ReduceTo5Hz_Message") }, Set(form, "_cmbLogName", "INSATTITUDE"));
+        Assert.Equal(new[] { Text(form, "MB_ReduceTo5Hz_Message") }, Set(form, "_cmbLogName", "INSATTITUDE"));
         Assert.Equal("INSATTITUDE 0.2", Cells(form, 1)[0] + " " + Cells(form, 0)[4]);
       });
     }

@@ -10,7 +10,7 @@ namespace DRASAFEN.Tests
     [Fact]
     public void OptionsLoadEditAndSaveBack()
     {
-      string folder = SharedFolder.Reset();
+      SharedFolder.Reset();
       DRASAFENOptions options = new DRASAFENOptions();
       Assert.Equal(DRASAFENOptions.ErrorType.eNoError, options.GetLastError());
       Assert.Equal("english", options.Preferences.Get("language"));

@@ -28,8 +28,7 @@ namespace DRASAFEN.Schemas
       // With no resolver, external entities and DTDs are not fetched while loading.
       _doc.XmlResolver = null;
       _doc.LoadXml(xml);
-      XmlNode _parent = _doc;
-      Parse(_parent);
+      Parse(_doc);
     }
 
     public virtual void Clear()

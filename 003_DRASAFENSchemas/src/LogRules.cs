@@ -117,14 +117,13 @@ namespace DRASAFEN.Schemas
     {
       //Assume the log list file is placed in shared application folder
       string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-      string drasafen_shared_folder = folder + @"\NovAtel Inc\DRASAFEN 3.2.1\";
-      return drasafen_shared_folder;
+      return folder + @"\NovAtel Inc\DRASAFEN 3.2.1\";
     }
 
     /// <summary>
     /// Checks every rule with the name, so a duplicate name adds its categories.
     /// </summary>
-    protected bool _IsLogOfType(string logName, string cat)
+    protected bool _IsLogOfType(string logName, string category)
     {
       foreach (XmlLogRule _rule in _rules)
       {
@@ -132,9 +131,9 @@ namespace DRASAFEN.Schemas
         {
           if (_rule.Categories != null)
           {
-            foreach (string cate in _rule.Categories)
+            foreach (string ruleCategory in _rule.Categories)
             {
-              if (cat == cate)
+              if (category == ruleCategory)
                 return true;
             }
           }
@@ -231,8 +230,7 @@ namespace DRASAFEN.Schemas
     {    
       if (GetLastError() != ErrorType.eNoError)
       {
-        string _loglist = Resources.loglist;
-        LoadFromString(_loglist);
+        LoadFromString(Resources.loglist);
       }
     }
   }

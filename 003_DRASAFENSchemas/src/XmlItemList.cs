@@ -82,12 +82,12 @@ namespace DRASAFEN.Schemas
 
     public virtual bool IsNameValid(string name)
     {
-      bool valid1 = name.Length <= 12;
+      bool isShortEnough = name.Length <= 12;
       // Allows only word characters, and at most 12 of them, so "GPS_1" passes and "GPS-1" fails.
-      bool valid2 = Regex.IsMatch(name, @"\A\w*\Z");
-      bool valid3 = ("" != name);
+      bool hasOnlyWordChars = Regex.IsMatch(name, @"\A\w*\Z");
+      bool isNotEmpty = ("" != name);
 
-      return (valid1 && valid2 && valid3);
+      return (isShortEnough && hasOnlyWordChars && isNotEmpty);
     }
 
     /// <summary>

@@ -202,9 +202,9 @@ namespace DRASAFEN.Schemas {
         //*********************************
         public int AddItem() {
             XmlObject item = new XmlObject("configuration", XmlObject.XmlObjectType.eElements);
-            String        str = GetNewName("CONFIG");                                   // get new name
+            String        newName = GetNewName("CONFIG");                               // get new name
 
-            item.Set("name", str);
+            item.Set("name", newName);
             item.Set("updateLogDefinitions", 0m);
             item.Set("type", "Serial");
             item.Set("port", "COM1");
@@ -232,10 +232,10 @@ namespace DRASAFEN.Schemas {
             // configurations under the same name once this returns.
             Add(this[position].Copy());
 
-            String        str = GetNewName("CONFIG");       // get new name
+            String        newName = GetNewName("CONFIG");   // get new name
             int             index = Count - 1;
 
-            this[index].Set("name", str);           // new config with new name that equals configs
+            this[index].Set("name", newName);       // the copy takes the new name
 
             return index;
         }
@@ -398,15 +398,15 @@ namespace DRASAFEN.Schemas {
       public XmlGroup Copy() {
           // The copy is always named "group" and uses attributes, whatever the source was built
           // with.
-          XmlGroup tmp = new XmlGroup("group", XmlObject.XmlObjectType.eAttributes);
+          XmlGroup copy = new XmlGroup("group", XmlObject.XmlObjectType.eAttributes);
           
-          CopyTo(tmp);
+          CopyTo(copy);
           // Logs and ports are copied into the new object's own collections, so edits to the
           // copy's lists do not change this group's lists.
-          _logs.CopyTo(tmp.Logs);
-          _ports.CopyTo(tmp.Ports);
+          _logs.CopyTo(copy.Logs);
+          _ports.CopyTo(copy.Ports);
 
-          return tmp;
+          return copy;
       }
 
       // Clear the contents (spec data, logs and ports) of the object.

@@ -24,10 +24,10 @@ namespace DRASAFEN.NamedPipes
 
     public static string Read(Stream stream)
     {
-      byte[] length = ReadBytes(stream, 4);
+      byte[] lengthBytes = ReadBytes(stream, 4);
       if (!BitConverter.IsLittleEndian)
-        Array.Reverse(length);
-      return Encoding.UTF8.GetString(ReadBytes(stream, BitConverter.ToInt32(length, 0)));
+        Array.Reverse(lengthBytes);
+      return Encoding.UTF8.GetString(ReadBytes(stream, BitConverter.ToInt32(lengthBytes, 0)));
     }
 
     private static byte[] ReadBytes(Stream stream, int count)
